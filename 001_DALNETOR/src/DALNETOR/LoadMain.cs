@@ -855,14 +855,18 @@ namespace DALNETOR
                 switch (e.ulCmd)
                 {
                     // Reply to the clone-job request sent from timer2_Tick. It stores the raw XML
-                    // for the main window and raises LoadFalg. It starts timer1 so the ProductType
-                    // "2" path, where timer1 was not started, also reaches the main window.
+                    // for the main window and raises LoadFalg. While the splash shows it starts
+                    // timer1 so the ProductType "2" path, where timer1 was not started, also
+                    // reaches the main window; later lists (the splash hidden) open no other.
                     case 27:
                         Program.DebugMsg("e.ulCmd == 27 ", "", 0);
                         getCloneDiskJob = e.strEvent;
                         LoadFalg = 2;
                         Program.DebugMsg("e.ulCmd == 27 end", "", 0);
-                        this.timer1.Start();
+                        if (this.Visible)
+                        {
+                            this.timer1.Start();
+                        }
                         break;
                 }
             }

@@ -20,10 +20,7 @@ namespace DALNETOR
         }
 
         public SplitContainer panlControl;
-        private BackupVers backupVers;
         private diskDetailResize diskDetail;
-        private PorjVerNo porjVerNo;
-        private DevComponents.DotNetBar.TabControlPanel tabPanel;
 
         private int pageIndex;
         int nextIndex;

@@ -5,14 +5,10 @@ using System.Drawing;
 using System.Xml;
 using System.Threading;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
 using WindowsFormsApplication1;
 using DALNETOR.ConsoleForms;
-using DALNETOR.PartitionForms;
 using DALNETOR.MessageForms;
-using SelDisk;
 using DALNETOR.UserControlFormNavigation;
-using InterLayer;
 
 namespace DALNETOR
 {
@@ -25,11 +21,8 @@ namespace DALNETOR
         private int listIndex = 0;
         private int pageIndex = 0;
         private int nextIndex = 0;
-        private BackupVers backupVers = null;
         private diskDetailResize diskDetail = null;
-        private PorjVerNo porjVerNo = null;
 
-        private TabControlPanel tabPanel;
         public int cloneType = 0;
 
         private System.ComponentModel.IContainer components;

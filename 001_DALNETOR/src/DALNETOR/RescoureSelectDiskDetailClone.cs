@@ -4,17 +4,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 
-using DevComponents.DotNetBar;
 
-using SysDevTools;
 
-using TreeView.UnruleForm;
 using DALNETOR.MessageForm;
 using DALNETOR.MessageForms;
-using DALNETOR.FormMessageBox;
 using DALNETOR.UserControlTools;
 using DALNETOR.UserControlFormNavigation;
-using DevComponents.DotNetBar.Controls;
 
 namespace DALNETOR
 {

@@ -4,11 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using CYLib;
 using System.Xml;
-using WindowsFormsApplication1.Properties;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 
 namespace WindowsFormsApplication1
 {
