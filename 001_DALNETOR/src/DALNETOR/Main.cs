@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Windows.Forms;
+using DALNETOR.Controler;
 
 namespace DALNETOR
 {
@@ -39,10 +40,12 @@ namespace DALNETOR
             this.Text = porjTitle;
             menu_Home.Text = ReadXmlSource.ReadNodeString(1, "Main_Home");
             menu_Exit.Text = ReadXmlSource.ReadNodeString(1, "Main_Exit");
+            new Navigation(splitContainer1, null, null, "").OpenQuickStart();
         }
 
         private void menu_Home_Click(object sender, EventArgs e)
         {
+            new Navigation(splitContainer1, null, null, "").OpenQuickStart();
         }
 
         private void menu_Exit_Click(object sender, EventArgs e)
