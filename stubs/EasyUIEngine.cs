@@ -3,6 +3,7 @@
 // the protocol in shared/PLAN.md describes. Registration (request 8) always refuses.
 using System;
 using System.Collections;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Threading;
@@ -19,32 +20,52 @@ namespace Stubs
 
         public string DoRequest(uint ulCmd, string strRequest)
         {
-            XmlElement req = Parse(strRequest);
-            switch (ulCmd)
+            MethodInfo method = Find(typeof(RequestAttribute), ulCmd);
+            if (method == null)
             {
-                case 38:
-                    return "<xml><regid>0</regid><regtype>22</regtype><regversion>1.0</regversion></xml>";
-                case 39:
-                    return ReadSettings();
-                case 40:
-                    SaveSettings(req);
-                    return "<xml><err>0</err></xml>";
-                case 8:
-                    // The registrar's stand-in: it never confirms a registration.
-                    return "<xml><err>-8</err><reg>0</reg></xml>";
+                return "<xml><err>-1</err></xml>";
             }
-            return "<xml><err>-1</err></xml>";
+            return (string)method.Invoke(this, new object[] { Parse(strRequest) });
         }
 
         public void DoDispatch(uint ulCmd, string strRequest)
         {
-            XmlElement req = Parse(strRequest);
-            switch (ulCmd)
+            MethodInfo method = Find(typeof(DispatchAttribute), ulCmd);
+            if (method != null)
             {
-                case 27:
-                    Notify(27, TaskListXml());
-                    break;
+                method.Invoke(this, new object[] { Parse(strRequest) });
             }
+        }
+
+        /// <summary>
+        /// The method of this engine that answers the command (see RequestAttribute).
+        /// </summary>
+        private MethodInfo Find(Type kind, uint cmd)
+        {
+            foreach (MethodInfo method in GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+            {
+                CommandAttribute attr = (CommandAttribute)Attribute.GetCustomAttribute(method, kind);
+                if (attr != null && attr.Cmd == cmd)
+                {
+                    return method;
+                }
+            }
+            return null;
+        }
+
+        [Request(38)]
+        private string RegistrationData(XmlElement req)
+        {
+            return "<xml><regid>0</regid><regtype>22</regtype><regversion>1.0</regversion></xml>";
+        }
+
+        /// <summary>
+        /// The registrar's stand-in: it never confirms a registration.
+        /// </summary>
+        [Request(8)]
+        private string Register(XmlElement req)
+        {
+            return "<xml><err>-8</err><reg>0</reg></xml>";
         }
 
         /// <summary>
@@ -76,7 +97,8 @@ namespace Stubs
             return doc.DocumentElement;
         }
 
-        private string ReadSettings()
+        [Request(39)]
+        private string ReadSettings(XmlElement req)
         {
             string xml = "<xml>";
             for (int i = 1; i <= 6; i++)
@@ -86,12 +108,28 @@ namespace Stubs
             return xml + "<FsMain_FirstStart>" + Ini.Read("Start", "FsMain_FirstStart") + "</FsMain_FirstStart></xml>";
         }
 
-        private void SaveSettings(XmlElement req)
+        [Request(40)]
+        private string SaveSettings(XmlElement req)
         {
             foreach (XmlNode node in req.ChildNodes)
             {
                 Ini.Write(node.Name == "FsMain_FirstStart" ? "Start" : "Setting", node.Name, node.InnerText);
             }
+            return "<xml><err>0</err></xml>";
+        }
+
+        /// <summary>
+        /// PE start: nothing to answer.
+        /// </summary>
+        [Dispatch(62)]
+        private void StartPE(XmlElement req)
+        {
+        }
+
+        [Dispatch(27)]
+        private void SendTaskList(XmlElement req)
+        {
+            Notify(27, TaskListXml());
         }
 
         private string TaskListXml()
@@ -143,6 +181,42 @@ namespace Stubs
         public void EnumConnections(out IEnumConnections ppEnum)
         {
             throw new NotImplementedException();
+        }
+    }
+}
+
+namespace Stubs
+{
+    internal abstract class CommandAttribute : Attribute
+    {
+        public readonly uint Cmd;
+
+        protected CommandAttribute(uint cmd)
+        {
+            Cmd = cmd;
+        }
+    }
+
+    /// <summary>
+    /// Marks the engine method that answers DoRequest(cmd): string Method(XmlElement request).
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class RequestAttribute : CommandAttribute
+    {
+        public RequestAttribute(uint cmd) : base(cmd)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Marks the engine method that handles DoDispatch(cmd): void Method(XmlElement request); it
+    /// answers, if at all, through Notify.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class DispatchAttribute : CommandAttribute
+    {
+        public DispatchAttribute(uint cmd) : base(cmd)
+        {
         }
     }
 }

@@ -89,7 +89,7 @@ namespace DALNETOR
             this.panel2.Controls.Add(this.menuStrip1);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(800, 26);
+            this.panel2.Size = new System.Drawing.Size(900, 26);
             // 
             // splitContainer1
             // 
@@ -98,12 +98,12 @@ namespace DALNETOR
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.Panel1.BackColor = System.Drawing.Color.White;
             this.splitContainer1.Panel2.BackColor = System.Drawing.Color.White;
-            this.splitContainer1.Size = new System.Drawing.Size(800, 574);
+            this.splitContainer1.Size = new System.Drawing.Size(900, 614);
             this.splitContainer1.SplitterDistance = 200;
             // 
             // Main
             // 
-            this.ClientSize = new System.Drawing.Size(800, 600);
+            this.ClientSize = new System.Drawing.Size(900, 640);
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.panel2);
             this.MainMenuStrip = this.menuStrip1;
