@@ -10,9 +10,9 @@ namespace Stubs
         private static XmlDocument disks;
 
         /// <summary>
-        /// The Disk element of that id, or null.
+        /// Every Disk element.
         /// </summary>
-        internal static XmlElement FindDisk(string id)
+        internal static XmlNodeList AllDisks()
         {
             if (disks == null)
             {
@@ -20,7 +20,32 @@ namespace Stubs
                 doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Disks.xml"));
                 disks = doc;
             }
-            return (XmlElement)disks.DocumentElement.SelectSingleNode("Disk[@id='" + id.Replace("'", "") + "']");
+            return disks.DocumentElement.SelectNodes("Disk");
+        }
+
+        /// <summary>
+        /// The Disk element of that id, or the disk that holds the volume of that letter; null when
+        /// there is none.
+        /// </summary>
+        internal static XmlElement FindDisk(string id)
+        {
+            foreach (XmlElement disk in AllDisks())
+            {
+                if (disk.GetAttribute("id") == id || disk.SelectSingleNode("Volume[Letter='" + id.Replace("'", "").TrimEnd(':') + "']") != null)
+                {
+                    return disk;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// A size as the engine writes it ("500.00GB", "1.00TB", "512.00MB") in GB.
+        /// </summary>
+        internal static double SizeGB(string size)
+        {
+            double value = double.Parse(size.Substring(0, size.Length - 2), System.Globalization.CultureInfo.InvariantCulture);
+            return size.EndsWith("TB") ? value * 1024 : size.EndsWith("MB") ? value / 1024 : value;
         }
 
         /// <summary>
