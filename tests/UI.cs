@@ -3,6 +3,8 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DALNETOR.Tests
 {
     /// <summary>
