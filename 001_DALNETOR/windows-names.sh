@@ -5,3 +5,7 @@ cd "$1" || exit 1
 find Image resource -type f -path '*Image/*' | while read -r f; do
   cp "$f" "$(echo "$f" | tr / '\\')"
 done
+# Three dialogs name their close images "Image\\\\tsclose.png" in C#, a doubled backslash.
+for f in Image/tsclose*.png; do
+  cp "$f" "Image\\\\${f#Image/}"
+done
