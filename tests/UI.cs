@@ -31,6 +31,13 @@ namespace DALNETOR.Tests
             thread.Start();
             ready.WaitOne();
             invoker = created;
+            // The loop ends before the runtime shuts down, which otherwise aborts the thread
+            // inside X11 calls and may hang the process.
+            AppDomain.CurrentDomain.ProcessExit += delegate
+            {
+                invoker.BeginInvoke((MethodInvoker)Application.ExitThread);
+                thread.Join(5000);
+            };
         }
 
         public static void Run(Action action)
