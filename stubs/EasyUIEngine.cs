@@ -132,11 +132,6 @@ namespace Stubs
             Notify(27, TaskListXml());
         }
 
-        private string TaskListXml()
-        {
-            return "<xml></xml>";
-        }
-
         public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum)
         {
             throw new NotImplementedException();
