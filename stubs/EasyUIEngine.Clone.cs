@@ -251,9 +251,9 @@ namespace Stubs
 
         /// <summary>
         /// Prompts asked before copying, in this order: 6 for a network (UNC) source or target,
-        /// 5 for a GPT target of an MBR source, 9 for a target disk holding data (askOverwrite:
-        /// a new disk clone). A normal (file by file) clone of the system volume reports a file in use (2) at
-        /// half way.
+        /// 5 for a GPT target of an MBR source, 9 for a target disk holding data (askOverwrite: a
+        /// new disk clone). A normal (file by file) clone of the system volume reports a file in
+        /// use (2) at half way.
         /// </summary>
         private void StartRun(XmlElement spec, XmlElement job, string name, int logSrc, bool askOverwrite)
         {
