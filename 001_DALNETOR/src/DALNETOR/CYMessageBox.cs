@@ -128,7 +128,7 @@ namespace DALNETOR
             this.MinimizeBox = false;
             this.Name = "CYMessageBox";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.TopMost = true;
             this.ResumeLayout(false);
         }

@@ -48,8 +48,8 @@ namespace DALNETOR
                     sizes.Add(String.Format(ReadXmlSource.ReadNodeString(1, "Clone_Detail_ResizeVolume"), entry[1], entry[0]));
                 }
             }
-            AddRows("Clone_Source_Name", new string[] { diskDetail.Srcname }, null);
-            AddRows("Clone_Destination_Name", new string[] { diskDetail.Dstname }, null);
+            AddRows("Clone_Detail_Source", new string[] { diskDetail.Srcname }, null);
+            AddRows("Clone_Detail_Target", new string[] { diskDetail.Dstname }, null);
             AddRows("Clone_Detail_Mode", new string[] { ReadXmlSource.ReadNodeString(1, detail.Block == "1" ? "Clone_Rapid_Clone" : "Clone_Normal_Clone") }, null);
             AddRows("Clone_Detail_Exclusions", detail.ExcludeList, "Clone_Detail_None");
             AddRows("Clone_Detail_Resize", sizes, "Clone_Detail_Unchanged");
