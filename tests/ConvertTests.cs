@@ -111,12 +111,12 @@ namespace DALNETOR.Tests
         }
 
         /// <summary>
-        /// A file target leaves Dstname empty: the hand-built type-4 request for the source disk. A
-        /// disk target takes the clone path: VHD (VmType 2) onto a disk (Type 1) is CloneType 8.
-        /// Previous from RescoureDiskRapid comes back to the target page either way.
+        /// VMDK (VmType 1) to a file (Type 2) is CloneType 6 with the file as dst; VHD (VmType 2)
+        /// onto a disk (Type 1) is CloneType 8. Previous from RescoureDiskRapid comes back to the
+        /// target page either way.
         /// </summary>
         [Theory]
-        [InlineData("rdo_VMDK", false, "<type>4</type><src></src><dst>1</dst>")]
+        [InlineData("rdo_VMDK", false, "<type>6</type><src>1</src><dst>/tmp/converted.vmdk</dst>")]
         [InlineData("rdo_VHD", true, "<type>8</type><src>1</src><dst>Disk 2")]
         public void EachTargetGivesItsConversionRequest(string kind, bool disk, string expected)
         {

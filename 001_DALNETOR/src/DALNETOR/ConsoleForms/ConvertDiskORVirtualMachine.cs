@@ -6,10 +6,10 @@ namespace DALNETOR.ConsoleForms
 {
     /// <summary>
     /// Second page of the conversion: the target, a virtual disk file that the engine writes
-    /// (VmPath; Dstname stays "", so CloneProgressControl sends the type-4 request) or a disk
-    /// (Dstname; Type "1", so the resize page follows and CloneProgressControl sends CloneType 5 or
-    /// 8; VmPath ""). VmPath is never null after this page, so RescoureDiskRapid's and
-    /// RescoureDstDiskSize's Previous come back here.
+    /// (Type "2"; VmPath and Dstname, which CloneProgressControl sends as dst, hold its path:
+    /// CloneType 6 or 9) or a disk (Type "1", so the resize page follows; Dstname from the picker,
+    /// VmPath "": CloneType 5 or 8). VmPath is never null after this page, so RescoureDiskRapid's
+    /// and RescoureDstDiskSize's Previous come back here.
     /// </summary>
     public partial class ConvertDiskORVirtualMachine : UserControl
     {
@@ -36,7 +36,7 @@ namespace DALNETOR.ConsoleForms
             Btn_Cancel.Text = ReadXmlSource.ReadNodeString(1, "Button_Cancel");
             // Back from a later page the earlier choice stays; a new conversion offers the last file.
             txt_Path.Text = properties.FilePath;
-            rdo_Disk.Checked = !string.IsNullOrEmpty(diskDetail.Dstname);
+            rdo_Disk.Checked = diskDetail.Type == "1";
             rdo_File.Checked = !rdo_Disk.Checked;
             rdo_File_CheckedChanged(null, null);
             ConvertVirtualMachineType.LoadPicker(axSelDisk1, "dst");
@@ -74,8 +74,8 @@ namespace DALNETOR.ConsoleForms
                     return;
                 }
                 diskDetail.Type = "2";
-                diskDetail.VmPath = ConvertVirtualMachineType.convertProperties.FilePath = txt_Path.Text;
-                diskDetail.Dstdisk = diskDetail.Dstname = "";
+                diskDetail.Dstname = diskDetail.VmPath = ConvertVirtualMachineType.convertProperties.FilePath = txt_Path.Text;
+                diskDetail.Dstdisk = "";
                 // The virtual disk holds the whole source.
                 diskDetail.Dstsize = diskDetail.Srcsize;
             }
