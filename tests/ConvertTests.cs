@@ -1,13 +1,27 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DALNETOR.ConsoleForms;
 using DALNETOR.UserControlFormNavigation;
 using Xunit;
 
+// The test classes share one UI thread (UI.Run); run in parallel they interleave on it.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DALNETOR.Tests
 {
-    public class ConvertTests
+    public class ConvertTests : IDisposable
     {
+        /// <summary>
+        /// Lets the window paint its last page: a paint still running when the test run ends
+        /// holds up the unloading of the test domain (the run then fails).
+        /// </summary>
+        public void Dispose()
+        {
+            DateTime end = DateTime.Now.AddSeconds(1);
+            UI.Run(() => UI.WaitFor(() => DateTime.Now > end));
+        }
+
         /// <summary>
         /// Takes the request-1 XML that CloneProgressControl sends and refuses it (err -1), so the
         /// page shows the error and goes back to the hub whatever the engine supports.
@@ -27,14 +41,24 @@ namespace DALNETOR.Tests
             }
         }
 
+        private static Main main;
+
+        /// <summary>
+        /// One main window for these tests, behind the check, on the hub.
+        /// </summary>
         private static SplitContainer OpenMain()
         {
             Program.registerInfo.ProductGuid = "1";
             Program.registerInfo.ProductType = "0";
             LoadMain.efbComOcx = new AxEasyUILib.AxEasyUI();
-            Main main = new Main();
+            if (main == null)
+            {
+                main = new Main();
+            }
             main.Show();
-            return (SplitContainer)main.Controls["splitContainer1"];
+            SplitContainer split = (SplitContainer)main.Controls["splitContainer1"];
+            new Controler.Navigation(split, null, null, "").OpenQuickStart();
+            return split;
         }
 
         /// <summary>
@@ -120,51 +144,51 @@ namespace DALNETOR.Tests
         [InlineData("rdo_VHD", true, "<type>8</type><src>1</src><dst>Disk 2")]
         public void EachTargetGivesItsConversionRequest(string kind, bool disk, string expected)
         {
-            AxEasyUILib.AxEasyUI engine = LoadMain.efbComOcx;
-            try
+            UI.Run(() =>
             {
-                UI.Run(() =>
+                SplitContainer split = OpenMain();
+                diskDetailResize detail = new diskDetailResize();
+                Show(split, new ConvertVirtualMachineType(split, detail));
+                UI.Find<RadioButton>(Page(split), kind).Checked = true;
+                Select(split, "tree_Source", "1");
+                Click(split, "Btn_Next");
+                for (int pass = 0; pass < 2; pass++)
                 {
-                    SplitContainer split = OpenMain();
-                    diskDetailResize detail = new diskDetailResize();
-                    Show(split, new ConvertVirtualMachineType(split, detail));
-                    UI.Find<RadioButton>(Page(split), kind).Checked = true;
-                    Select(split, "tree_Source", "1");
-                    Click(split, "Btn_Next");
-                    for (int pass = 0; pass < 2; pass++)
+                    UI.Find<RadioButton>(Page(split), disk ? "rdo_Disk" : "rdo_File").Checked = true;
+                    if (disk)
                     {
-                        UI.Find<RadioButton>(Page(split), disk ? "rdo_Disk" : "rdo_File").Checked = true;
-                        if (disk)
-                        {
-                            Select(split, "tree_Target", "2");
-                            Answer(DialogResult.Yes, new List<string>());
-                        }
-                        else
-                        {
-                            UI.Find<TextBox>(Page(split), "txt_Path").Text = "/tmp/converted.vmdk";
-                        }
-                        Click(split, "Btn_Next");
-                        Assert.IsType<RescoureDiskRapid>(Page(split));
-                        if (pass == 0)
-                        {
-                            Click(split, "Btn_Previous");
-                            Assert.IsType<ConvertDiskORVirtualMachine>(Page(split));
-                        }
+                        Select(split, "tree_Target", "2");
+                        Answer(DialogResult.Yes, new List<string>());
                     }
+                    else
+                    {
+                        UI.Find<TextBox>(Page(split), "txt_Path").Text = "/tmp/converted.vmdk";
+                    }
+                    Click(split, "Btn_Next");
+                    Assert.IsType<RescoureDiskRapid>(Page(split));
+                    if (pass == 0)
+                    {
+                        Click(split, "Btn_Previous");
+                        Assert.IsType<ConvertDiskORVirtualMachine>(Page(split));
+                    }
+                }
 
-                    RecordingEngine recorder = new RecordingEngine();
-                    LoadMain.efbComOcx = recorder;
+                AxEasyUILib.AxEasyUI engine = LoadMain.efbComOcx;
+                RecordingEngine recorder = new RecordingEngine();
+                LoadMain.efbComOcx = recorder;
+                try
+                {
                     UI.Press(DialogResult.OK);
                     Show(split, new CloneProgressControl(split, detail));
                     Assert.Contains(expected, recorder.Request);
                     Assert.Equal(ReadXmlSource.ReadNodeString(1, "CloneConvert_Title"), UI.Find<Label>(Page(split), "lbl_main").Text);
                     UI.WaitFor(() => Page(split) is UserControlClone);
-                });
-            }
-            finally
-            {
-                LoadMain.efbComOcx = engine;
-            }
+                }
+                finally
+                {
+                    LoadMain.efbComOcx = engine;
+                }
+            });
         }
 
         /// <summary>
