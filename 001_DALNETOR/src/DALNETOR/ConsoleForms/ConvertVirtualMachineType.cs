@@ -62,14 +62,12 @@ namespace DALNETOR.ConsoleForms
                 return;
             }
             diskDetail.VmType = rdo_VHD.Checked ? "2" : "1";
-            // Any value but null marks the conversion wizard ("1" with Type "1" would send the later
-            // pages' Previous to the clone page).
+            // Any value but null marks the conversion wizard (CloneProgressControl then sends resize
+            // "2"); "1" with Type "1" would send the later pages' Previous to the clone page.
             diskDetail.UiFalg = "2";
             diskDetail.Srcdisk = selection["src"].InnerText;
             diskDetail.Srcname = selection["srcname"].InnerText;
             diskDetail.Srcsize = selection["srcsize"].InnerText;
-            diskDetail.Srcsys = selection["srcsys"].InnerText;
-            diskDetail.CloneDetail.Src = diskDetail.Srcdisk;
             diskDetail.CloneDetail.Mirror = "0";
             convertProperties.VirtualType = int.Parse(diskDetail.VmType);
             convertProperties.SourceName = diskDetail.Srcname;
