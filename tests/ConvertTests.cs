@@ -5,23 +5,10 @@ using DALNETOR.ConsoleForms;
 using DALNETOR.UserControlFormNavigation;
 using Xunit;
 
-// The test classes share one UI thread (UI.Run); run in parallel they interleave on it.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace DALNETOR.Tests
 {
-    public class ConvertTests : IDisposable
+    public class ConvertTests
     {
-        /// <summary>
-        /// Lets the window paint its last page: a paint still running when the test run ends
-        /// holds up the unloading of the test domain (the run then fails).
-        /// </summary>
-        public void Dispose()
-        {
-            DateTime end = DateTime.Now.AddSeconds(1);
-            UI.Run(() => UI.WaitFor(() => DateTime.Now > end));
-        }
-
         /// <summary>
         /// Takes the request-1 XML that CloneProgressControl sends and refuses it (err -1), so the
         /// page shows the error and goes back to the hub whatever the engine supports.
@@ -231,10 +218,9 @@ namespace DALNETOR.Tests
         }
 
         /// <summary>
-        /// A conversion to a file runs to its end on the progress page, as the summary page opens it.
-        /// Needs the engine's conversion requests (issue 4): remove Skip once they are merged.
+        /// A conversion to a file runs through the summary to its end on the progress page.
         /// </summary>
-        [Fact(Skip = "needs the engine stand-in's conversion requests (issue 4)")]
+        [Fact]
         public void ConversionToAFileRunsToItsEnd()
         {
             UI.Run(() =>
@@ -248,7 +234,8 @@ namespace DALNETOR.Tests
                 UI.Find<TextBox>(Page(split), "txt_Path").Text = "/tmp/converted.vmdk";
                 Click(split, "Btn_Next");
                 Click(split, "Btn_Next");
-                Show(split, new CloneProgressControl(split, detail));
+                Assert.IsType<RescoureDiskDetail>(Page(split));
+                Click(split, "Btn_Next");
                 Control progress = Page(split);
                 Assert.Equal(ReadXmlSource.ReadNodeString(1, "CloneConvert_Title"), UI.Find<Label>(progress, "lbl_main").Text);
                 UI.WaitFor(() => UI.Find<Button>(progress, "btn_Finish").Visible, 120000);
