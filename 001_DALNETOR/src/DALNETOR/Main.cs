@@ -40,6 +40,7 @@ namespace DALNETOR
             this.Text = porjTitle;
             menu_Home.Text = ReadXmlSource.ReadNodeString(1, "Main_Home");
             menu_Exit.Text = ReadXmlSource.ReadNodeString(1, "Main_Exit");
+            splitContainer1.Panel1.Controls.Add(new UserControlForm.LeftItemExplorerBarServer(splitContainer1) { Dock = DockStyle.Fill });
             new Navigation(splitContainer1, null, null, "").OpenQuickStart();
         }
 

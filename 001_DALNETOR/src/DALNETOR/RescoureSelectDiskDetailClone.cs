@@ -90,7 +90,7 @@ namespace DALNETOR
                 /********************已经注册判断****************/
                 if (Program.registerInfo.ProductGuid == "0")
                 {
-                    this.linkLabel1.Visible = false;
+                    this.linkLabel1.Visible = true;
                     this.lbl_Context2.Text = String.Format(ReadXmlSource.ReadNodeString(1, "Disk_MirrorDrive"), this.cloneDetail.Save.ToString());
                     this.linkLabel1.Text = ReadXmlSource.ReadNodeString(1, "Main_Buy");
                 }
