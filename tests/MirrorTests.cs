@@ -61,7 +61,7 @@ namespace DALNETOR.Tests
         }
 
         [Fact]
-        public void DailyScheduleWithAccountThenPickerInMirrorModeBuildsTheScheduledRequest()
+        public void DailyScheduleWithAccountThenMirrorWizardCreatesTheScheduledTask()
         {
             UI.Run(() =>
             {
@@ -105,13 +105,26 @@ namespace DALNETOR.Tests
                 AxSelDiskLib.AxSelDisk picker = UI.Find<AxSelDiskLib.AxSelDisk>(drive, "axSelDisk1");
                 TreeView source = UI.Find<TreeView>(picker, "tree_Source");
                 TreeView target = UI.Find<TreeView>(picker, "tree_Target");
-                source.SelectedNode = source.Nodes["1"];
-                target.SelectedNode = target.Nodes["2"];
-                XmlDocument request = new XmlDocument();
-                request.LoadXml(new CreatePorjceXML().createXml(drive.getDiskDetail(picker.DoRequest(2, "")).CloneDetail));
-                Assert.Equal("1", request.SelectSingleNode("/xml/mirror").InnerText);
-                Assert.Equal("0", request.SelectSingleNode("/xml/backup_scheme/scheme").InnerText);
-                Assert.Equal("<type>2</type><start><year></year><month></month><day></day><hour>05</hour><minute>30</minute></start><interval>1</interval><backupday></backupday><fullday>1</fullday><incrementday>0</incrementday>", request.SelectSingleNode("/xml/backup_scheme/simple").InnerXml);
+                source.SelectedNode = source.Nodes["2"];
+                target.SelectedNode = target.Nodes["3"];
+                // The copies a mirror task keeps are the clone setting's (CHK_SETTING2).
+                LoadMain.efbComOcx.DoRequest(40, "<xml><CHK_SETTING2>7</CHK_SETTING2></xml>");
+                // On through the wizard: the progress page creates the scheduled task and, not
+                // running it, goes back to the hub.
+                UI.Find<Button>(drive, "Btn_Next").PerformClick();
+                foreach (string page2 in new[] { "RescoureDiskRapid", "RescoureDstDiskSize", "RescoureDiskDetail" })
+                {
+                    Assert.Equal(page2, split.Panel2.Controls[0].GetType().Name);
+                    UI.Find<Button>(split.Panel2.Controls[0], "Btn_Next").PerformClick();
+                }
+                UI.WaitFor(() => split.Panel2.Controls[0] is UserControlClone);
+                XmlDocument store = new XmlDocument();
+                store.Load(Program.m_DMexePath + "EngineStore.xml");
+                XmlNode job = store.SelectSingleNode("/store/job[last()]");
+                LoadMain.efbComOcx.DoDispatch(33, "<xml><task>" + job.SelectSingleNode("id").InnerText + "</task></xml>");
+                Assert.Equal(new[] { "2", "3", "1", "7", "" }, new[] { "src", "dst", "mirror", "save", "lasttime" }.Select(n => job.SelectSingleNode(n).InnerText));
+                Assert.Equal("0", job.SelectSingleNode("backup_scheme/scheme").InnerText);
+                Assert.Equal("<type>2</type><start><year /><month /><day /><hour>05</hour><minute>30</minute></start><interval>1</interval><backupday /><fullday>1</fullday><incrementday>0</incrementday>", job.SelectSingleNode("backup_scheme/simple").InnerXml);
             });
         }
 

@@ -4,7 +4,7 @@ namespace DALNETOR
 {
     /// <summary>
     /// Builds one job description per call; every value comes from the passed CloneDetail except
-    /// the save, delete, schedule, retry and run-missed settings, which are read from
+    /// the delete, schedule, retry and run-missed settings, which are read from
     /// RescoureMirrorCloneSetting.projdetail.
     /// </summary>
     public class CreatePorjceXML
@@ -45,7 +45,7 @@ namespace DALNETOR
             element7.AppendChild(document.CreateTextNode(detail.Resize));
             element8.AppendChild(document.CreateTextNode(detail.Exctemp));
             element9.AppendChild(document.CreateTextNode(detail.Quick));
-            element10.AppendChild(document.CreateTextNode(RescoureMirrorCloneSetting.projdetail.Save));
+            element10.AppendChild(document.CreateTextNode(detail.Save));
             element11.AppendChild(document.CreateTextNode(detail.AddAdv));
             element19.AppendChild(document.CreateTextNode(detail.Mirror));
             element12.AppendChild(document.CreateTextNode(detail.Block));
