@@ -92,8 +92,8 @@ namespace DALNETOR
             this.Btn_Previous.TabIndex = 0;
             this.Btn_Previous.UseVisualStyleBackColor = true;
             this.Btn_Previous.Click += new System.EventHandler(this.Btn_Previous_Click);
-            this.Btn_Previous.MouseEnter += new System.EventHandler(this.Btn_Next_MouseEnter);
-            this.Btn_Previous.MouseLeave += new System.EventHandler(this.Btn_Next_MouseLeave);
+            this.Btn_Previous.MouseEnter += new System.EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.Btn_Previous.MouseLeave += new System.EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // Btn_Next
             // 
@@ -111,8 +111,8 @@ namespace DALNETOR
             this.Btn_Next.TabIndex = 1;
             this.Btn_Next.UseVisualStyleBackColor = true;
             this.Btn_Next.Click += new System.EventHandler(this.Btn_Next_Click);
-            this.Btn_Next.MouseEnter += new System.EventHandler(this.Btn_Next_MouseEnter);
-            this.Btn_Next.MouseLeave += new System.EventHandler(this.Btn_Next_MouseLeave);
+            this.Btn_Next.MouseEnter += new System.EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.Btn_Next.MouseLeave += new System.EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // Btn_Cancel
             // 
@@ -130,8 +130,8 @@ namespace DALNETOR
             this.Btn_Cancel.TabIndex = 2;
             this.Btn_Cancel.UseVisualStyleBackColor = true;
             this.Btn_Cancel.Click += new System.EventHandler(this.Btn_Cancel_Click);
-            this.Btn_Cancel.MouseEnter += new System.EventHandler(this.Btn_Next_MouseEnter);
-            this.Btn_Cancel.MouseLeave += new System.EventHandler(this.Btn_Next_MouseLeave);
+            this.Btn_Cancel.MouseEnter += new System.EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.Btn_Cancel.MouseLeave += new System.EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // RescoureDiskDetail
             // 
@@ -149,7 +149,6 @@ namespace DALNETOR
             this.Size = new System.Drawing.Size(587, 538);
             this.Load += new System.EventHandler(this.RescoureDiskDetail_Load);
             this.ResumeLayout(false);
-
         }
 
         #endregion

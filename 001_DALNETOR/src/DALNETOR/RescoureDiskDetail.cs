@@ -106,27 +106,5 @@ namespace DALNETOR
             clone.Location = new Point(0, 0);
             panlControl.Panel2.Controls.Add(clone);
         }
-
-        private void Btn_Next_MouseEnter(object sender, EventArgs e)
-        {
-            SetButtonImage((Button)sender, "ButtonBG_Hover.png");
-        }
-
-        private void Btn_Next_MouseLeave(object sender, EventArgs e)
-        {
-            SetButtonImage((Button)sender, "ButtonBG_Normal.png");
-        }
-
-        private void SetButtonImage(Button button, string file)
-        {
-            try
-            {
-                button.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\" + file);
-            }
-            catch (Exception)
-            {
-                Program.WriteLog(1, "Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber());
-            }
-        }
     }
 }

@@ -94,8 +94,8 @@ namespace DALNETOR
             this.Btn_Next.TabIndex = 88;
             this.Btn_Next.UseVisualStyleBackColor = true;
             this.Btn_Next.Click += new System.EventHandler(this.Btn_Next_Click);
-            this.Btn_Next.MouseEnter += new System.EventHandler(this.Btn_Next_MouseEnter);
-            this.Btn_Next.MouseLeave += new System.EventHandler(this.Btn_Next_MouseLeave);
+            this.Btn_Next.MouseEnter += new System.EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.Btn_Next.MouseLeave += new System.EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // Btn_Cancel
             // 
@@ -113,8 +113,8 @@ namespace DALNETOR
             this.Btn_Cancel.TabIndex = 89;
             this.Btn_Cancel.UseVisualStyleBackColor = true;
             this.Btn_Cancel.Click += new System.EventHandler(this.Btn_Cancel_Click);
-            this.Btn_Cancel.MouseEnter += new System.EventHandler(this.Btn_Next_MouseEnter);
-            this.Btn_Cancel.MouseLeave += new System.EventHandler(this.Btn_Next_MouseLeave);
+            this.Btn_Cancel.MouseEnter += new System.EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.Btn_Cancel.MouseLeave += new System.EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // RescoureMirrorCloneSetting
             // 
@@ -133,7 +133,6 @@ namespace DALNETOR
             this.Load += new System.EventHandler(this.RescoureMirrorCloneSetting_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
-
         }
 
         #endregion

@@ -139,27 +139,5 @@ namespace DALNETOR
             page.Location = new Point(0, 0);
             panlControl.Panel2.Controls.Add(page);
         }
-
-        private void Btn_Next_MouseEnter(object sender, EventArgs e)
-        {
-            SetButtonImage(sender as Button, "ButtonBG_Hover.png");
-        }
-
-        private void Btn_Next_MouseLeave(object sender, EventArgs e)
-        {
-            SetButtonImage(sender as Button, "ButtonBG_Normal.png");
-        }
-
-        private void SetButtonImage(Button btn, string file)
-        {
-            try
-            {
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\" + file);
-            }
-            catch (Exception)
-            {
-                Program.WriteLog(1, "Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber());
-            }
-        }
     }
 }

@@ -115,8 +115,8 @@ namespace DALNETOR.ConsoleForms
             this.Btn_Previous.Size = new System.Drawing.Size(75, 24);
             this.Btn_Previous.TabIndex = 0;
             this.Btn_Previous.Click += new System.EventHandler(this.Btn_Cancel_Click);
-            this.Btn_Previous.MouseEnter += new System.EventHandler(ConvertVirtualMachineType.Btn_MouseEnter);
-            this.Btn_Previous.MouseLeave += new System.EventHandler(ConvertVirtualMachineType.Btn_MouseLeave);
+            this.Btn_Previous.MouseEnter += new System.EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.Btn_Previous.MouseLeave += new System.EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // Btn_Next
             // 
@@ -133,8 +133,8 @@ namespace DALNETOR.ConsoleForms
             this.Btn_Next.Size = new System.Drawing.Size(75, 24);
             this.Btn_Next.TabIndex = 1;
             this.Btn_Next.Click += new System.EventHandler(this.Btn_Next_Click);
-            this.Btn_Next.MouseEnter += new System.EventHandler(ConvertVirtualMachineType.Btn_MouseEnter);
-            this.Btn_Next.MouseLeave += new System.EventHandler(ConvertVirtualMachineType.Btn_MouseLeave);
+            this.Btn_Next.MouseEnter += new System.EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.Btn_Next.MouseLeave += new System.EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // Btn_Cancel
             // 
@@ -151,8 +151,8 @@ namespace DALNETOR.ConsoleForms
             this.Btn_Cancel.Size = new System.Drawing.Size(75, 24);
             this.Btn_Cancel.TabIndex = 2;
             this.Btn_Cancel.Click += new System.EventHandler(this.Btn_Cancel_Click);
-            this.Btn_Cancel.MouseEnter += new System.EventHandler(ConvertVirtualMachineType.Btn_MouseEnter);
-            this.Btn_Cancel.MouseLeave += new System.EventHandler(ConvertVirtualMachineType.Btn_MouseLeave);
+            this.Btn_Cancel.MouseEnter += new System.EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.Btn_Cancel.MouseLeave += new System.EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // ConvertVirtualMachineType
             // 

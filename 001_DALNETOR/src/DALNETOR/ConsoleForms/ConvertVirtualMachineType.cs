@@ -121,30 +121,5 @@ namespace DALNETOR.ConsoleForms
             }
             return doc.DocumentElement;
         }
-
-        internal static void Btn_MouseEnter(object sender, EventArgs e)
-        {
-            ButtonImage(sender, "Hover");
-        }
-
-        internal static void Btn_MouseLeave(object sender, EventArgs e)
-        {
-            ButtonImage(sender, "Normal");
-        }
-
-        /// <summary>
-        /// A missing image is only logged; the button keeps its background.
-        /// </summary>
-        private static void ButtonImage(object sender, string state)
-        {
-            try
-            {
-                ((Button)sender).BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_" + state + ".png");
-            }
-            catch (Exception)
-            {
-                Program.WriteLog(1, "Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber());
-            }
-        }
     }
 }

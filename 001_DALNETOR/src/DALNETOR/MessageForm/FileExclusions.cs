@@ -79,31 +79,6 @@ namespace DALNETOR.MessageForm
             DialogResult = DialogResult.Yes;
         }
 
-        private void Btn_Next_MouseEnter(object sender, EventArgs e)
-        {
-            SetButtonImage(sender, "ButtonBG_Hover.png");
-        }
-
-        private void Btn_Next_MouseLeave(object sender, EventArgs e)
-        {
-            SetButtonImage(sender, "ButtonBG_Normal.png");
-        }
-
-        /// <summary>
-        /// A missing image is logged and the button keeps its background.
-        /// </summary>
-        private void SetButtonImage(object sender, string image)
-        {
-            try
-            {
-                ((Button)sender).BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\" + image);
-            }
-            catch (Exception)
-            {
-                Program.WriteLog(1, "Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber());
-            }
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -168,8 +143,8 @@ namespace DALNETOR.MessageForm
             this.btn_Add.TabIndex = 3;
             this.btn_Add.UseVisualStyleBackColor = true;
             this.btn_Add.Click += new EventHandler(this.btn_Add_Click);
-            this.btn_Add.MouseEnter += new EventHandler(this.Btn_Next_MouseEnter);
-            this.btn_Add.MouseLeave += new EventHandler(this.Btn_Next_MouseLeave);
+            this.btn_Add.MouseEnter += new EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.btn_Add.MouseLeave += new EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // btn_Remove
             // 
@@ -185,8 +160,8 @@ namespace DALNETOR.MessageForm
             this.btn_Remove.TabIndex = 4;
             this.btn_Remove.UseVisualStyleBackColor = true;
             this.btn_Remove.Click += new EventHandler(this.btn_Remove_Click);
-            this.btn_Remove.MouseEnter += new EventHandler(this.Btn_Next_MouseEnter);
-            this.btn_Remove.MouseLeave += new EventHandler(this.Btn_Next_MouseLeave);
+            this.btn_Remove.MouseEnter += new EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.btn_Remove.MouseLeave += new EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // Btn_OK
             // 
@@ -202,8 +177,8 @@ namespace DALNETOR.MessageForm
             this.Btn_OK.TabIndex = 5;
             this.Btn_OK.UseVisualStyleBackColor = true;
             this.Btn_OK.Click += new EventHandler(this.Btn_OK_Click);
-            this.Btn_OK.MouseEnter += new EventHandler(this.Btn_Next_MouseEnter);
-            this.Btn_OK.MouseLeave += new EventHandler(this.Btn_Next_MouseLeave);
+            this.Btn_OK.MouseEnter += new EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.Btn_OK.MouseLeave += new EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // btn_Cancel
             // 
@@ -219,8 +194,8 @@ namespace DALNETOR.MessageForm
             this.btn_Cancel.Size = new Size(75, 24);
             this.btn_Cancel.TabIndex = 6;
             this.btn_Cancel.UseVisualStyleBackColor = true;
-            this.btn_Cancel.MouseEnter += new EventHandler(this.Btn_Next_MouseEnter);
-            this.btn_Cancel.MouseLeave += new EventHandler(this.Btn_Next_MouseLeave);
+            this.btn_Cancel.MouseEnter += new EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.btn_Cancel.MouseLeave += new EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // label3
             // 

@@ -70,32 +70,6 @@ namespace DALNETOR.MessageForms
         }
 
         /// <summary>
-        /// Hover images of the dialog buttons, shared by the hub's dialogs; a missing image is logged
-        /// and the button keeps its background.
-        /// </summary>
-        internal static void Btn_Next_MouseEnter(object sender, EventArgs e)
-        {
-            SetButtonImage(sender, "ButtonBG_Hover.png");
-        }
-
-        internal static void Btn_Next_MouseLeave(object sender, EventArgs e)
-        {
-            SetButtonImage(sender, "ButtonBG_Normal.png");
-        }
-
-        private static void SetButtonImage(object sender, string file)
-        {
-            try
-            {
-                ((Button)sender).BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\" + file);
-            }
-            catch (Exception)
-            {
-                Program.WriteLog(1, "Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber());
-            }
-        }
-
-        /// <summary>
         /// A dialog button styled like the pages' Btn_Next, with the hover images.
         /// </summary>
         internal static void StyleButton(Button button, Image background, string name, Point location)
@@ -110,8 +84,8 @@ namespace DALNETOR.MessageForms
             button.Name = name;
             button.Size = new Size(75, 24);
             button.UseVisualStyleBackColor = true;
-            button.MouseEnter += new EventHandler(Btn_Next_MouseEnter);
-            button.MouseLeave += new EventHandler(Btn_Next_MouseLeave);
+            button.MouseEnter += new EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            button.MouseLeave += new EventHandler(Controler.ButtonImage.Btn_MouseLeave);
         }
 
         protected override void Dispose(bool disposing)

@@ -99,8 +99,8 @@ namespace DALNETOR.UserControlFormNavigation
             this.Btn_Previous.TabIndex = 0;
             this.Btn_Previous.UseVisualStyleBackColor = true;
             this.Btn_Previous.Click += new System.EventHandler(this.Btn_Previous_Click);
-            this.Btn_Previous.MouseEnter += new System.EventHandler(this.Btn_Next_MouseEnter);
-            this.Btn_Previous.MouseLeave += new System.EventHandler(this.Btn_Next_MouseLeave);
+            this.Btn_Previous.MouseEnter += new System.EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.Btn_Previous.MouseLeave += new System.EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // Btn_Detail
             // 
@@ -118,8 +118,8 @@ namespace DALNETOR.UserControlFormNavigation
             this.Btn_Detail.TabIndex = 1;
             this.Btn_Detail.UseVisualStyleBackColor = true;
             this.Btn_Detail.Click += new System.EventHandler(this.Btn_Detail_Click);
-            this.Btn_Detail.MouseEnter += new System.EventHandler(this.Btn_Next_MouseEnter);
-            this.Btn_Detail.MouseLeave += new System.EventHandler(this.Btn_Next_MouseLeave);
+            this.Btn_Detail.MouseEnter += new System.EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.Btn_Detail.MouseLeave += new System.EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // ViewLog
             // 
@@ -136,7 +136,6 @@ namespace DALNETOR.UserControlFormNavigation
             this.Size = new System.Drawing.Size(587, 538);
             this.Load += new System.EventHandler(this.ViewLog_Load);
             this.ResumeLayout(false);
-
         }
 
         #endregion

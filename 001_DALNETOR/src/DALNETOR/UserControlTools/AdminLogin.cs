@@ -39,28 +39,6 @@ namespace DALNETOR.UserControlTools
             Close();
         }
 
-        private void Btn_OK_MouseEnter(object sender, EventArgs e)
-        {
-            SetButtonImage(sender as Button, "ButtonBG_Hover.png");
-        }
-
-        private void Btn_OK_MouseLeave(object sender, EventArgs e)
-        {
-            SetButtonImage(sender as Button, "ButtonBG_Normal.png");
-        }
-
-        private void SetButtonImage(Button btn, string file)
-        {
-            try
-            {
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\" + file);
-            }
-            catch (Exception ex)
-            {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
-            }
-        }
-
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AdminLogin));
@@ -140,8 +118,8 @@ namespace DALNETOR.UserControlTools
             this.Btn_OK.TabIndex = 6;
             this.Btn_OK.UseVisualStyleBackColor = true;
             this.Btn_OK.Click += new System.EventHandler(this.Btn_OK_Click);
-            this.Btn_OK.MouseEnter += new System.EventHandler(this.Btn_OK_MouseEnter);
-            this.Btn_OK.MouseLeave += new System.EventHandler(this.Btn_OK_MouseLeave);
+            this.Btn_OK.MouseEnter += new System.EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.Btn_OK.MouseLeave += new System.EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // Btn_Cancel
             // 
@@ -157,8 +135,8 @@ namespace DALNETOR.UserControlTools
             this.Btn_Cancel.TabIndex = 7;
             this.Btn_Cancel.UseVisualStyleBackColor = true;
             this.Btn_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.Btn_Cancel.MouseEnter += new System.EventHandler(this.Btn_OK_MouseEnter);
-            this.Btn_Cancel.MouseLeave += new System.EventHandler(this.Btn_OK_MouseLeave);
+            this.Btn_Cancel.MouseEnter += new System.EventHandler(Controler.ButtonImage.Btn_MouseEnter);
+            this.Btn_Cancel.MouseLeave += new System.EventHandler(Controler.ButtonImage.Btn_MouseLeave);
             // 
             // AdminLogin
             // 
