@@ -156,10 +156,18 @@ namespace Stubs
 
         private string TaskListXml()
         {
-            string xml = "<xml>";
-            foreach (XmlElement job in Store.SelectNodes("job"))
+            return Entries("<xml>", "job");
+        }
+
+        /// <summary>
+        /// head, then every store entry the path selects, then the closing tag of the answer.
+        /// </summary>
+        internal static string Entries(string head, string path)
+        {
+            string xml = head;
+            foreach (XmlNode entry in Store.SelectNodes(path))
             {
-                xml += job.OuterXml;
+                xml += entry.OuterXml;
             }
             return xml + "</xml>";
         }

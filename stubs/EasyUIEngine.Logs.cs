@@ -9,12 +9,7 @@ namespace Stubs
         [Request(50)]
         private string QueryLogs(XmlElement req)
         {
-            string xml = "<xml><err>0</err>";
-            foreach (XmlElement log in Store.SelectNodes("log"))
-            {
-                xml += log.OuterXml;
-            }
-            return xml + "</xml>";
+            return Entries("<xml><err>0</err>", "log");
         }
     }
 }

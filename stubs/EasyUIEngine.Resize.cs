@@ -1,6 +1,5 @@
 // Part of the clone engine stand-in: the smallest size a volume can be resized to (request 45).
 using System;
-using System.Globalization;
 using System.Xml;
 
 namespace Stubs
@@ -14,15 +13,14 @@ namespace Stubs
         [Request(45)]
         private string MinimumVolumeSize(XmlElement req)
         {
-            FindDisk("");
-            XmlNode vol = disks.SelectSingleNode("//Volume[Letter='" + req.SelectSingleNode("vol").InnerText.Replace("'", "") + "']/DataSize");
+            string letter = req.SelectSingleNode("vol").InnerText.Replace("'", "");
+            XmlElement disk = FindDisk(letter);
+            XmlNode vol = disk == null ? null : disk.SelectSingleNode("Volume[Letter='" + letter + "']/DataSize");
             if (vol == null)
             {
                 return "<xml><err>-1</err></xml>";
             }
-            string text = vol.InnerText;
-            double mb = double.Parse(text.Substring(0, text.Length - 2), CultureInfo.InvariantCulture) * (text.EndsWith("TB") ? 1048576 : text.EndsWith("GB") ? 1024 : 1);
-            return "<xml><err>0</err><size>" + Math.Ceiling(mb) + "</size></xml>";
+            return "<xml><err>0</err><size>" + Math.Ceiling(SizeGB(vol.InnerText) * 1024) + "</size></xml>";
         }
     }
 }

@@ -52,12 +52,7 @@ namespace Stubs
         [Request(51)]
         private string TaskHistory(XmlElement req)
         {
-            string xml = "<xml><err>0</err>";
-            foreach (XmlNode entry in Store.SelectNodes("run[task='" + Child(req, "task").Replace("'", "") + "']"))
-            {
-                xml += entry.OuterXml;
-            }
-            return xml + "</xml>";
+            return Entries("<xml><err>0</err>", "run[task='" + Child(req, "task").Replace("'", "") + "']");
         }
     }
 }

@@ -90,7 +90,7 @@ namespace Stubs
             {
                 return "<xml><err>-4</err></xml>";
             }
-            if (src != null && dst != null && Used(src) > EasyUIEngine.SizeGB(Text(dst, "TotalSize")))
+            if (src != null && dst != null && EasyUIEngine.DataGB(src) > EasyUIEngine.SizeGB(Text(dst, "TotalSize")))
             {
                 return "<xml><err>-5</err></xml>";
             }
@@ -101,22 +101,9 @@ namespace Stubs
             xml += "<srcname>" + (src == null ? "" : Escape(tree_Source.SelectedNode.Text)) + "</srcname>";
             xml += "<dst>" + (dst == null ? "" : dst.GetAttribute("id")) + "</dst>";
             xml += "<dstname>" + (dst == null ? "" : Escape(tree_Target.SelectedNode.Text)) + "</dstname>";
-            xml += "<clear>" + (dst != null && Used(dst) > 0 ? "1" : "0") + "</clear>";
+            xml += "<clear>" + (dst != null && EasyUIEngine.DataGB(dst) > 0 ? "1" : "0") + "</clear>";
             xml += "<srcsys>" + (src != null && (src.SelectSingleNode("IsSystem[.='1']") != null || src.SelectSingleNode("Volume/IsSystem[.='1']") != null) ? "1" : "0") + "</srcsys>";
             return xml + "</xml>";
-        }
-
-        /// <summary>
-        /// The data on a disk or a volume, in GB.
-        /// </summary>
-        private static double Used(XmlElement diskOrVolume)
-        {
-            double used = 0;
-            foreach (XmlNode size in diskOrVolume.SelectNodes("DataSize|Volume/DataSize"))
-            {
-                used += EasyUIEngine.SizeGB(size.InnerText);
-            }
-            return used;
         }
 
         private static string Text(XmlElement element, string child)
