@@ -31,7 +31,8 @@ namespace Stubs
         }
 
         /// <summary>
-        /// The store element: job, log and run children (shared/ENGINE.md).
+        /// The store element (EngineStore.xml): a job child for each clone task, a log child for
+        /// each log entry and a run child for each run of a task; its attributes hold the next ids.
         /// </summary>
         internal static XmlElement Store
         {

@@ -121,7 +121,16 @@ namespace DALNETOR.Tests
             UI.Run(() =>
             {
                 SplitContainer panl = Hub();
+                for (string task = TaskOn("4"); task != "0"; task = TaskOn("4"))
+                {
+                    LoadMain.efbComOcx.DoDispatch(33, "<xml><task>" + task + "</task></xml>");
+                }
                 OpenCloneDrive(panl);
+                Pick(panl, "2", "4");
+                UI.Press(DialogResult.Yes);
+                Click(panl, "Btn_Next");
+                Assert.True(UI.Find<RadioButton>(Page(panl), "rdo_Rapid").Checked, "500GB source onto 1.00TB: rapid expected");
+                Click(panl, "Btn_Previous");
                 Pick(panl, "E", "3");
                 Click(panl, "Btn_Next");
                 RescoureDiskRapid rapid = Assert.IsType<RescoureDiskRapid>(Page(panl));

@@ -81,11 +81,12 @@ namespace DALNETOR
             Btn_Next.Text = ReadXmlSource.ReadNodeString(1, "Button_Next");
             Btn_Previous.Text = ReadXmlSource.ReadNodeString(1, "Button_Previous");
 
-            double srcsize = Convert.ToDouble(diskDetail.Srcsize.Substring(0, diskDetail.Srcsize.Length-2).Trim());
-            double dstsize = Convert.ToDouble(diskDetail.Dstsize.Substring(0, diskDetail.Dstsize.Length - 2).Trim());
+            double srcsize = Convert.ToDouble(diskDetail.Srcsize.Substring(0, diskDetail.Srcsize.Length-2).Trim()) * (diskDetail.Srcsize.EndsWith("TB") ? 1024 : diskDetail.Srcsize.EndsWith("MB") ? 1.0 / 1024 : 1);
+            double dstsize = Convert.ToDouble(diskDetail.Dstsize.Substring(0, diskDetail.Dstsize.Length - 2).Trim()) * (diskDetail.Dstsize.EndsWith("TB") ? 1024 : diskDetail.Dstsize.EndsWith("MB") ? 1.0 / 1024 : 1);
 
-            // A source larger than the target defaults to normal cloning, which suits smaller
-            // targets. For example, 500 against 250 picks normal. Equal sizes pick rapid.
+            // Both sizes are in GB (TB counts 1024, MB 1/1024). A source larger than the target
+            // defaults to normal cloning, which suits smaller targets. For example, 500GB against
+            // 250GB picks normal, and 500GB against 1.00TB picks rapid. Equal sizes pick rapid.
             if (srcsize > dstsize)
             {
                 // Setting Checked in code does not raise Click. The exclusion checkbox therefore
