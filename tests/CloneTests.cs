@@ -88,6 +88,14 @@ namespace DALNETOR.Tests
             return doc.DocumentElement["task"].InnerText;
         }
 
+        private static void DeleteTasksOn(string dst)
+        {
+            for (string task = TaskOn(dst); task != "0"; task = TaskOn(dst))
+            {
+                LoadMain.efbComOcx.DoDispatch(33, "<xml><task>" + task + "</task></xml>");
+            }
+        }
+
         private static diskDetailResize Detail(string src, string dst, string block)
         {
             diskDetailResize d = new diskDetailResize();
@@ -121,10 +129,7 @@ namespace DALNETOR.Tests
             UI.Run(() =>
             {
                 SplitContainer panl = Hub();
-                for (string task = TaskOn("4"); task != "0"; task = TaskOn("4"))
-                {
-                    LoadMain.efbComOcx.DoDispatch(33, "<xml><task>" + task + "</task></xml>");
-                }
+                DeleteTasksOn("4");
                 OpenCloneDrive(panl);
                 Pick(panl, "2", "4");
                 UI.Press(DialogResult.Yes);
@@ -205,10 +210,7 @@ namespace DALNETOR.Tests
             UI.Run(() =>
             {
                 SplitContainer panl = Hub();
-                for (string task = TaskOn("2"); task != "0"; task = TaskOn("2"))
-                {
-                    LoadMain.efbComOcx.DoDispatch(33, "<xml><task>" + task + "</task></xml>");
-                }
+                DeleteTasksOn("2");
                 RescoureMirrorCloneSetting.projdetail.Scheme = "2";
                 Control scheduled = Start(panl, Detail("F", "2", "1"));
                 WaitForHub(panl);
