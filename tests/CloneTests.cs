@@ -263,7 +263,8 @@ namespace DALNETOR.Tests
                 {
                     logon = UI.Find<Label>(f, "lbl_Message").Text;
                     UI.Find<TextBox>(f, "txt_User").Text = "backup";
-                    UI.Find<TextBox>(f, "txt_Password").Text = "secret";
+                    // Characters that XML marks up reach the engine as the user typed them.
+                    UI.Find<TextBox>(f, "txt_Password").Text = "s&cret<1>";
                     UI.Find<Button>(f, "btn_OK").PerformClick();
                 });
                 Button cancel = UI.Find<Button>(Start(panl, vm), "btn_cancel");

@@ -23,6 +23,9 @@ namespace DALNETOR.Tests
             {
                 Directory.CreateDirectory(Path.Combine(dir, sub));
             }
+            // Files whose icon can't be had are listed all the same.
+            File.WriteAllText(Path.Combine(dir, "Music/a.txt"), "");
+            File.WriteAllText(Path.Combine(dir, "Music/b.txt"), "");
             UI.Run(() =>
             {
                 diskDetailResize disk;
@@ -47,6 +50,7 @@ namespace DALNETOR.Tests
                         ClickBox(tree, Child(Child(root, "Docs"), "Old"));
                         ClickBox(tree, Child(root, "Music"));
                         Click(tree, Child(root, "Music"));
+                        Assert.Equal(new[] { "Live", "a.txt", "b.txt" }, Child(root, "Music").Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(n => n, StringComparer.Ordinal));
                         UI.Find<Button>(picker, "btn_Continue").PerformClick();
                     });
                     Application.ThreadException += record;

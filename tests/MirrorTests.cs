@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -137,13 +138,32 @@ namespace DALNETOR.Tests
                 RescoureMirrorCloneSetting page = OpenMirrorPage(out split);
                 // A stored account takes the place of the account question.
                 RescoureMirrorCloneSetting.projdetail.Networkusername = "operator";
+                List<string> warnings = new List<string>();
+                string[] afterCancel = null;
                 EditSchedule(page, dialog =>
                 {
                     UI.Find<RadioButton>(dialog, "rdo_Weekly").PerformClick();
+                    // Monday made a full day: Cancel on the warning keeps it incremental and the
+                    // warning comes again; Continue makes it full.
+                    Label monday = UI.Find<Panel>(dialog, "pan_CheckBox").Controls.OfType<Label>().Single(l => l.Name == "1");
+                    ComboBox kind = UI.Find<ComboBox>(dialog, "cbo_MonthChose");
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(monday, new object[] { EventArgs.Empty });
+                    foreach (string answer in new[] { "btn_Cancel", "btn_OK" })
+                    {
+                        UI.OnDialog<CYMessageBox>(box =>
+                        {
+                            warnings.Add(UI.Find<Label>(box, "lbl_Message").Text);
+                            UI.Find<Button>(box, answer).PerformClick();
+                        });
+                        kind.SelectedIndex = 1;
+                        afterCancel = afterCancel ?? new[] { kind.SelectedIndex.ToString(), monday.Tag.ToString() };
+                    }
                     UI.Find<Button>(dialog, "Btn_OK").PerformClick();
                 });
+                Assert.Equal(new[] { "0", "0" }, afterCancel);
+                Assert.Equal(Enumerable.Repeat(ReadXmlSource.ReadNodeString(1, "Clone_FullCloning_Msg"), 2), warnings);
                 PorjDetail detail = RescoureMirrorCloneSetting.projdetail;
-                Assert.Equal(new[] { "3", "1", "7|1|2|3|4|5|6|", "7|", "1|2|3|4|5|6|" }, new[] { detail.Type, detail.Interval, detail.Backupday, detail.Fullday, detail.Incrementday });
+                Assert.Equal(new[] { "3", "1", "7|1|2|3|4|5|6|", "7|1|", "2|3|4|5|6|" }, new[] { detail.Type, detail.Interval, detail.Backupday, detail.Fullday, detail.Incrementday });
                 Assert.Equal(string.Format(ReadXmlSource.ReadNodeString(1, "Schedule_RunTaskType"), ReadXmlSource.ReadNodeString(0, "Weekly")), Lines(page)[1]);
 
                 EditSchedule(page, dialog =>

@@ -12,9 +12,10 @@ namespace DALNETOR.Tests
     {
         /// <summary>
         /// Opens Main behind the check and the wizard at RescoureDiskRapid for a whole-disk clone of
-        /// disk 1 (C 100GB, D 156GB) to disk 2 (500GB), as CloneDrive.GOTOUI does, then presses Next.
+        /// disk 1 (C 100GB, D 156GB) to disk 2 (500GB), as CloneDrive.GOTOUI does (change may alter
+        /// it), then presses Next.
         /// </summary>
-        private static diskDetailResize OpenResizePage(out UserControl2 target)
+        private static diskDetailResize OpenResizePage(out UserControl2 target, Action<diskDetailResize> change = null)
         {
             Program.registerInfo.ProductGuid = "1";
             RescoureSelectDiskDetailClone.mirrorFlag = 0;
@@ -36,6 +37,10 @@ namespace DALNETOR.Tests
             d.Srcsize = "256.00GB";
             d.Dstsize = "500.00GB";
             d.ClearDisk = d.Srcsys = d.CloneDetail.Mirror = d.CloneDetail.Saveguid = "0";
+            if (change != null)
+            {
+                change(d);
+            }
             panl.Panel2.Controls.Clear();
             RescoureDiskRapid rapid = new RescoureDiskRapid(panl, d);
             rapid.Dock = DockStyle.Fill;
@@ -114,6 +119,45 @@ namespace DALNETOR.Tests
                 Assert.Null(d.CloneDetail.ReSize);
                 Assert.Contains(All(target), x => x.Text == "195.31GB");
                 Assert.False(UI.Find<Label>(target, "lbl_unVloume").Visible);
+            });
+        }
+
+        /// <summary>
+        /// A source or target disk that the engine no longer finds (request 28, err -6): its
+        /// message shows and the wait dialog closes.
+        /// </summary>
+        [Fact]
+        public void ADiskThatIsGoneShowsItsErrorAndClosesTheWaitDialog()
+        {
+            UI.Run(() =>
+            {
+                foreach (string side in new[] { "source", "target" })
+                {
+                    string shown = null;
+                    UI.OnDialog<CYMessageBox>(box =>
+                    {
+                        shown = UI.Find<Label>(box, "lbl_Message").Text;
+                        UI.Find<Button>(box, "btn_OK").PerformClick();
+                    });
+                    // A wait dialog still open after that fails the test instead of hanging it.
+                    bool leftOpen = false;
+                    Timer guard = new Timer { Interval = 3000 };
+                    guard.Tick += delegate
+                    {
+                        foreach (Form wait in Application.OpenForms.OfType<MessageForms.MessageLoadFormWait>().Where(f => f.Visible).ToArray())
+                        {
+                            leftOpen = true;
+                            wait.Close();
+                        }
+                    };
+                    guard.Start();
+                    UserControl2 target;
+                    OpenResizePage(out target, d => { if (side == "source") d.Srcdisk = "9"; else d.Dstdisk = "9"; });
+                    guard.Stop();
+                    Assert.Equal(ReadXmlSource.ReadNodeString(3, "Err-6"), shown);
+                    Assert.False(leftOpen, side + ": the wait dialog stayed open");
+                    Assert.Null(target);
+                }
             });
         }
     }

@@ -26,14 +26,14 @@ namespace DALNETOR.Tests
         }
 
         /// <summary>
-        /// A mirror task of the partition src onto disk dst, daily at 08:30 under that scheme
-        /// ("0" scheduled, "2" by hand: stored, not run); its id.
+        /// A mirror task of the partition src onto disk dst, daily at 08:30 (or as simple says) under
+        /// that scheme ("0" scheduled, "2" by hand: stored, not run); its id.
         /// </summary>
-        private static string NewTask(string src, string dst, string scheme)
+        private static string NewTask(string src, string dst, string scheme, string simple = "<type>2</type><start><hour>08</hour><minute>30</minute></start>")
         {
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(LoadMain.efbComOcx.DoRequest(1, "<xml><type>3</type><src>" + src + "</src><dst>" + dst + "</dst><mirror>1</mirror><block>1</block><save>3</save>" +
-                "<backup_scheme><scheme>" + scheme + "</scheme><simple><type>2</type><start><hour>08</hour><minute>30</minute></start></simple></backup_scheme></xml>"));
+                "<backup_scheme><scheme>" + scheme + "</scheme><simple>" + simple + "</simple></backup_scheme></xml>"));
             return doc.DocumentElement["task"].InnerText;
         }
 
@@ -190,6 +190,30 @@ namespace DALNETOR.Tests
                 });
                 Click(UI.Find<LinkLabel>(page, "link_ViewVersion"));
                 Assert.Equal(new[] { new[] { last, ReadXmlSource.ReadNodeString(1, "History_Finished") } }, runs);
+                LoadMain.efbComOcx.DoDispatch(33, "<xml><task>" + id + "</task></xml>");
+            });
+        }
+
+        /// <summary>
+        /// A weekly task saved with Monday full and Sunday (written 7) right after it in its
+        /// backup days: the Schedule dialog opens with both days ticked.
+        /// </summary>
+        [Fact]
+        public void WeeklyTaskOpensItsScheduleWithTheSavedDays()
+        {
+            UI.Run(() =>
+            {
+                SplitContainer panl = OpenMain();
+                string id = NewTask("E", "3", "0", "<type>3</type><start><hour>08</hour><minute>30</minute></start><interval>1</interval><backupday>1|7</backupday><fullday>1</fullday><incrementday></incrementday>");
+                RescoureSelectDiskDetailClone page = OpenTask(panl, id);
+                string[] ticked = null;
+                UI.OnDialog<Schedule>(dialog =>
+                {
+                    ticked = UI.Find<Panel>(dialog, "pan_CheckBox").Controls.OfType<CheckBox>().Where(c => c.Name.Length == 1 && c.Checked).Select(c => c.Name).ToArray();
+                    UI.Find<Button>(dialog, "btn_cancel").PerformClick();
+                });
+                Click(UI.Find<LinkLabel>(page, "link_ScheduleSettings"));
+                Assert.Equal(new[] { "0", "1" }, ticked.OrderBy(n => n));
                 LoadMain.efbComOcx.DoDispatch(33, "<xml><task>" + id + "</task></xml>");
             });
         }

@@ -239,20 +239,19 @@ namespace DALNETOR
             System.Xml.XmlDocument xmlDcoument = new System.Xml.XmlDocument();
             xmlDcoument.LoadXml(s);
             XmlNode node = xmlDcoument.DocumentElement;
-            // A start request that fails leaves the page after timer2 fires, 2 seconds later. If
-            // the error code maps to no message, none of this happens: the page stays, with no
-            // handler or timer running.
+            // A start request that fails leaves the page after timer2 fires, 2 seconds later. The
+            // message is shown only when the error code maps to one.
             if (node.SelectSingleNode("err").InnerText != "0")
             {
                 string msg = ErrorInfoRes.ErrorrInfoCode(s);
                 if (msg != "")
                 {
                     CYMessageBox.Show(msg, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
-                    LoadMain.efbComOcx.NotifyEvent -= new _DEasyUIEvents_NotifyEventEventHandler(efbComOcx_NotifyEvent);
-                    panlControl.Panel1.Enabled = false;
-                    timer2.Start();
-                    return;
                 }
+                LoadMain.efbComOcx.NotifyEvent -= new _DEasyUIEvents_NotifyEventEventHandler(efbComOcx_NotifyEvent);
+                panlControl.Panel1.Enabled = false;
+                timer2.Start();
+                return;
             }
             else
             {
@@ -388,8 +387,8 @@ namespace DALNETOR
                 {
                     LoadMain.efbComOcx.DoRequest(1001, "<xml>" +
                                                             "<ret>0</ret>" +
-                                                            "<user>" + arrList[1].ToString() + "</user>" +
-                                                            "<pwd>" + arrList[2].ToString() + "</pwd>" +
+                                                            "<user>" + System.Security.SecurityElement.Escape(arrList[1].ToString()) + "</user>" +
+                                                            "<pwd>" + System.Security.SecurityElement.Escape(arrList[2].ToString()) + "</pwd>" +
                                                             "</xml>");
                 }
                 else
@@ -671,7 +670,9 @@ namespace DALNETOR
             Button btn = sender as Button;
             try
             {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception)
             {
@@ -684,7 +685,9 @@ namespace DALNETOR
             Button btn = sender as Button;
             try
             {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception)
             {

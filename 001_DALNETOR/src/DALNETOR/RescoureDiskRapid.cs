@@ -89,9 +89,10 @@ namespace DALNETOR
             // 250GB picks normal, and 500GB against 1.00TB picks rapid. Equal sizes pick rapid.
             if (srcsize > dstsize)
             {
-                // Setting Checked in code does not raise Click. The exclusion checkbox therefore
-                // keeps its designer state (disabled) until the user clicks a radio button.
+                // Setting Checked in code does not raise Click, so the exclusion checkbox that
+                // rdo_Normal_Click enables for a normal clone is enabled here.
                 rdo_Normal.Checked = true;
+                cho_FileExclusions.Enabled = true;
 
             }
             else
@@ -162,7 +163,9 @@ namespace DALNETOR
             Button button = sender as Button;
             try
             {
+                Image old = button.BackgroundImage;
                 button.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception)
             {
@@ -184,7 +187,9 @@ namespace DALNETOR
             Button button = sender as Button;
             try
             {
+                Image old = button.BackgroundImage;
                 button.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception)
             {
@@ -287,6 +292,7 @@ namespace DALNETOR
             {
                 FileExclusions fileExclusions = new FileExclusions(excludeList,diskDetail);
                 DialogResult result = fileExclusions.ShowDialog();
+                fileExclusions.Dispose();
 
                 if (result == DialogResult.Yes)
                 {

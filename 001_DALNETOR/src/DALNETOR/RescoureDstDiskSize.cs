@@ -280,6 +280,7 @@ namespace DALNETOR
                 {
                     CYMessageBox.Show(errString, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                     timer1.Stop();
+                    wait.Close();
                     return;
                 }
                
@@ -313,6 +314,7 @@ namespace DALNETOR
                     {
                         CYMessageBox.Show(errString, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                         timer1.Stop();
+                        wait.Close();
                         return;
                     }
                 }
@@ -461,7 +463,9 @@ namespace DALNETOR
             Button btn = sender as Button;
             try
             {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (System.Exception)
             {
@@ -475,7 +479,9 @@ namespace DALNETOR
             Button btn = sender as Button;
             try
             {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (System.Exception)
             {

@@ -336,7 +336,7 @@ namespace WindowsFormsApplication1
                         panelVolume.Name = "panelVolume" + j.ToString();
                         // The splitter handler divides by this static width, shared by every
                         // instance, so the last control loaded sets the scale for all splitters.
-                        DestPanlwith = panel1.Width / (LocalVolumeList.Count);
+                        DestPanlwith = panel1.Width / (LocalVolumeList.Count + 1);
 
                         Splitter splitter = new Splitter();
 
@@ -412,8 +412,8 @@ namespace WindowsFormsApplication1
                         volumeNameSize.Text = (Convert.ToDouble(diskSize) * prosizeperbuild).ToString("f2") + "GB";
                         // Percentage of the scaled size that is in use, rounded to a whole number.
                         // The ProgressBar accepts only 0 to 100, so used data larger than the
-                        // scaled size throws here.
-                        progressBar.Value = int.Parse(((progresssizeFree / (diskSize * prosizeperbuild)) * 100).ToString("f0"));
+                        // scaled size shows as full.
+                        progressBar.Value = Math.Min(100, int.Parse(((progresssizeFree / (diskSize * prosizeperbuild)) * 100).ToString("f0")));
 
                         volumeNameSize.TextAlign = ((ContentAlignment)(ContentAlignment.BottomLeft));
 

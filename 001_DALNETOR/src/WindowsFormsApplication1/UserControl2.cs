@@ -394,6 +394,7 @@ namespace WindowsFormsApplication1
                         CYMessageBox.Show(errorInfo, DALNETOR.Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                         return;
                     }
+                    return;
                 }
                 else
                 {
@@ -401,9 +402,10 @@ namespace WindowsFormsApplication1
                 }
                 // lbl_Min and the MB value are compared in the same unit. When the minimum already
                 // exceeds the volume's current size, the box is preset to the minimum and lbl_Max
-                // is left as it was.
+                // is this volume's size plus the unallocated space.
                 if (double.Parse(lbl_Min.Text) > Math.Round(SelectSizeVolume(volumeDetail.TotalSize), 1))
                 {
+                    this.lbl_Max.Text = (SelectSizeVolume(volumeDetail.TotalSize) + this.sizeTotale).ToString("f0");
                     this.txt_NewSize.Text = (lbl_Min.Text);
                 }
                 else

@@ -24,7 +24,9 @@ namespace DALNETOR.Controler
         {
             try
             {
+                Image old = ((Button)sender).BackgroundImage;
                 ((Button)sender).BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\" + file);
+                if (old != null) old.Dispose();
             }
             catch (Exception)
             {

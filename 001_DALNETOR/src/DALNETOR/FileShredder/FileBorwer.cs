@@ -33,6 +33,9 @@ namespace DALNETOR.FileShredder
                                 ref IntPtr phiconLarge,
                                 ref IntPtr phiconSmall,
                                 UInt32 nIcons);
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
         #region member
         private IContainer components;
         private ImageList imageList1;
@@ -231,13 +234,20 @@ namespace DALNETOR.FileShredder
                             int size = imageList1.Images.Count;
                             imageList1.Images.Add(finfo.Name.Substring(finfo.Name.LastIndexOf(".")), smallIcon);
                         }
+                        // The image list keeps its own copy, so the extracted handles go.
+                        DestroyIcons(largeIcon, smallIcon);
                     }
 
                     catch (Exception)
                     {
-                        // The fallback adds icon 8 of shell32 under the key "Error".
+                        // The fallback adds icon 8 of shell32 under the key "Error", when it
+                        // can be extracted; the file is listed either way.
                         Icon iconHandle = myExtractIcon("%SystemRoot%\\system32\\shell32.dll", 8);
-                        imageList1.Images.Add("Error", iconHandle);
+                        if (iconHandle != null)
+                        {
+                            imageList1.Images.Add("Error", iconHandle);
+                            DestroyIcons(iconHandle, null);
+                        }
                     }
 
                     TriStateTreeNode tempnode = new TriStateTreeNode(finfo.Name, 2, 2);
@@ -298,10 +308,12 @@ namespace DALNETOR.FileShredder
                 ExtractIconExW(Path.Combine(Environment.SystemDirectory, "shell32.dll"), 2, ref largeIconHandle, ref smallIconHandle, 1);
                 if (largeIconHandle.ToInt32() > 0)
                 {
+                    DestroyIcons(largeIcon, null);
                     largeIcon = Icon.FromHandle(largeIconHandle);
                 }
                 if (smallIconHandle.ToInt32() > 0)
                 {
+                    DestroyIcons(smallIcon, null);
                     smallIcon = Icon.FromHandle(smallIconHandle);
                 }
 
@@ -349,10 +361,12 @@ namespace DALNETOR.FileShredder
             ExtractIconExW(parts[0].Trim('"'), id, ref largeIconHandle2, ref smallIconHandle2, 1);
             if (largeIconHandle2.ToInt32() > 0)
             {
+                DestroyIcons(largeIcon, null);
                 largeIcon = Icon.FromHandle(largeIconHandle2);
             }
             if (smallIconHandle2.ToInt32() > 0)
             {
+                DestroyIcons(smallIcon, null);
                 smallIcon = Icon.FromHandle(smallIconHandle2);
             }
         }
@@ -374,6 +388,22 @@ namespace DALNETOR.FileShredder
             if (smallIconHandle.ToInt32() > 0)
             {
                 smallIcon = Icon.FromHandle(smallIconHandle);
+            }
+        }
+
+        /// <summary>
+        /// Icon.FromHandle does not own the handle, so an extracted icon that is replaced or
+        /// copied into the image list has its handle destroyed here. Null icons are skipped.
+        /// </summary>
+        private static void DestroyIcons(Icon largeIcon, Icon smallIcon)
+        {
+            if (largeIcon != null)
+            {
+                DestroyIcon(largeIcon.Handle);
+            }
+            if (smallIcon != null)
+            {
+                DestroyIcon(smallIcon.Handle);
             }
         }
 

@@ -860,7 +860,9 @@ namespace DALNETOR.MessageForm
             Button btn = sender as Button;
             try
             {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {
@@ -873,7 +875,9 @@ namespace DALNETOR.MessageForm
             Button btn = sender as Button;
             try
             {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {

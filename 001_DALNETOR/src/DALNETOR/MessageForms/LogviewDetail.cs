@@ -177,7 +177,9 @@ namespace DALNETOR.MessageForms
             var btn = sender as Button;
             try
             {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception)
             {
@@ -193,7 +195,9 @@ namespace DALNETOR.MessageForms
             var btn = sender as Button;
             try
             {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception)
             {
@@ -219,17 +223,23 @@ namespace DALNETOR.MessageForms
         /// </summary>
         private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e)
         {
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\\\" + "tsclose_2.png");
+            if (old != null) old.Dispose();
         }
 
         private void lbl_CloseImage_MouseHover(object sender, EventArgs e)
         {
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\\\" + "tsclose_2.png");
+            if (old != null) old.Dispose();
         }
 
         private void lbl_CloseImage_MouseLeave(object sender, EventArgs e)
         {
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\\\" + "tsclose.png");
+            if (old != null) old.Dispose();
         }
 
         protected override void Dispose(bool disposing)
@@ -395,9 +405,9 @@ namespace DALNETOR.MessageForms
             this.panel3.Name = "panel3";
             this.panel3.Size = new Size(701, 33);
             this.panel3.TabIndex = 78;
-            this.panel3.MouseLeave += new EventHandler(this.lbl_CloseImage_MouseLeave);
-            this.panel3.MouseHover += new EventHandler(this.lbl_CloseImage_MouseHover);
-            this.panel3.MouseMove += new MouseEventHandler(this.lbl_CloseImage_MouseMove);
+            this.lbl_CloseImage.MouseLeave += new EventHandler(this.lbl_CloseImage_MouseLeave);
+            this.lbl_CloseImage.MouseHover += new EventHandler(this.lbl_CloseImage_MouseHover);
+            this.lbl_CloseImage.MouseMove += new MouseEventHandler(this.lbl_CloseImage_MouseMove);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.BackColor = Color.FromArgb(113, 165, 198);

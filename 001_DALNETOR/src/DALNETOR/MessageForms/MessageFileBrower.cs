@@ -82,7 +82,9 @@ namespace DALNETOR.MessageForms
             Button btn_Next = sender as Button;
             try
             {
+                Image old = btn_Next.BackgroundImage;
                 btn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {
@@ -95,7 +97,9 @@ namespace DALNETOR.MessageForms
             Button btn_Next = sender as Button;
             try
             {
+                Image old = btn_Next.BackgroundImage;
                 btn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {
@@ -137,17 +141,23 @@ namespace DALNETOR.MessageForms
         /// </summary>
         private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e)
         {
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = (Image)new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png");
+            if (old != null) old.Dispose();
         }
 
         private void lbl_CloseImage_MouseHover(object sender, EventArgs e)
         {
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = (Image)new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png");
+            if (old != null) old.Dispose();
         }
 
         private void lbl_CloseImage_MouseLeave(object sender, EventArgs e)
         {
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = (Image)new Bitmap(Program.m_DMexePath + "Image\\\\tsclose.png");
+            if (old != null) old.Dispose();
         }
 
         private void btn_Cancel_Click_1(object sender, EventArgs e)

@@ -94,10 +94,11 @@ namespace DALNETOR.UserControlFormNavigation
             Doc.LoadXml(request);
             XmlNode root = Doc.DocumentElement;
             XmlNode errNode = root.SelectSingleNode("err");
-            // On a nonzero err the wait dialog is left open, and if the error text is empty
-            // nothing is shown either.
+            // On a nonzero err the wait dialog closes too, and if the error text is empty
+            // nothing is shown.
             if (errNode.InnerText != "0")
             {
+                wait.Close();
                 string resultPhase = ErrorInfoRes.ErrorrInfoCode(request);
                 if (resultPhase != "")
                 {
@@ -406,7 +407,9 @@ namespace DALNETOR.UserControlFormNavigation
             {
                 // The image is reloaded from disk on every hover, and a missing file is only
                 // logged, so the button keeps its old background.
+                System.Drawing.Image old = btn.BackgroundImage;
                 btn.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (System.Exception)
             {
@@ -419,7 +422,9 @@ namespace DALNETOR.UserControlFormNavigation
             Button btn = sender as Button;
             try
             {
+                System.Drawing.Image old = btn.BackgroundImage;
                 btn.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (System.Exception)
             {

@@ -145,12 +145,14 @@ namespace DALNETOR.UserControlFormNavigation
         public void requestPageUIServeClonePartitions(object sender, EventArgs e)
         {
             CloneSetting frm = new CloneSetting();
-            frm.ShowDialog();     
+            frm.ShowDialog();
+            frm.Dispose();
         }
         public void requestPageUIIE(object sender, EventArgs e)
         {
             BootProblems frm = new BootProblems();
-            frm.ShowDialog();  
+            frm.ShowDialog();
+            frm.Dispose();
         }
         /// <summary>
         /// The license state is checked again after the purchase dialog closes. A registered copy

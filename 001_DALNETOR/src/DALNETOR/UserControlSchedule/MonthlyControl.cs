@@ -72,10 +72,16 @@ namespace DALNETOR.UserControlSchedule
             ComboBox combobox = (ComboBox)sender;
             if (combobox.SelectedIndex == 1)
             {
-                // falg limits the message to the first switch to full backup per instance.
+                // falg limits the message to the first switch to full backup that the user
+                // continues, per instance.
                 if (falg == 0)
                 {
-                    CYMessageBox.Show(ReadXmlSource.ReadNodeString(1, "Clone_FullCloning_Msg"), Main.porjTitle, CYMessageBox.CYButtons.ContinueCancel, CYMessageBox.CYIcon.Information);
+                    // Cancel goes back to incremental, and the message is shown again next time.
+                    if (CYMessageBox.Show(ReadXmlSource.ReadNodeString(1, "Clone_FullCloning_Msg"), Main.porjTitle, CYMessageBox.CYButtons.ContinueCancel, CYMessageBox.CYIcon.Information) != DialogResult.OK)
+                    {
+                        combobox.SelectedIndex = 0;
+                        return;
+                    }
                     falg = 1;
                 }
                 Oldlable.BackColor = Color.Gray;
@@ -305,8 +311,8 @@ namespace DALNETOR.UserControlSchedule
             if (ck.Checked)
             {
                 // Tag 0 or 1 is used directly as the combo index, so day tags and combo item order
-                // must stay aligned.
-                cbo.SelectedIndex = int.Parse(label.Tag.ToString());
+                // must stay aligned. A one-item combo (Backtype "7", full only) has no index 1.
+                cbo.SelectedIndex = Math.Min(int.Parse(label.Tag.ToString()), cbo.Items.Count - 1);
             }
         }
 

@@ -22,8 +22,8 @@ namespace DALNETOR.UserControlSchedule
         public ArrayList list = new ArrayList();
         private PorjDetail detail;
         /// <summary>
-        /// Stays 0 until the full-clone message has been shown, then becomes 1, so the message
-        /// appears at most once per control.
+        /// Stays 0 until the user continues past the full-clone message, then becomes 1, so the
+        /// message is not shown again for this control.
         /// </summary>
         public int falg = 0;
         public WeeklyControl()
@@ -134,6 +134,8 @@ namespace DALNETOR.UserControlSchedule
                     if (list3[j].ToString() == list1[i].ToString())
                     {
                         list3.RemoveAt(j);
+                        // The next entry now sits at j, so it is looked at too.
+                        j--;
                     }
                 }
             }
@@ -297,7 +299,8 @@ namespace DALNETOR.UserControlSchedule
 
         /// <summary>
         /// Applies the chosen backup type to the last selected day label. Index 1 (full) shows the
-        /// full-clone message once and sets the label Tag to 1. Index 0 sets it to 0. No selection
+        /// full-clone message until the user continues, then sets the label Tag to 1; Cancel
+        /// selects index 0 again. Index 0 sets it to 0. No selection
         /// sets it to an empty string, which day_Click treats as neither full nor incremental.
         /// </summary>
         private void cbo_MonthChose_SelectedIndexChanged(object sender, EventArgs e)
@@ -307,8 +310,13 @@ namespace DALNETOR.UserControlSchedule
             {
                 if (falg == 0)
                 {
-                    CYMessageBox.Show(ReadXmlSource.ReadNodeString((int)ReadXMLFilePathName.callGroupJobsDetailType, "Clone_FullCloning_Msg"),
-                   Main.porjTitle, CYMessageBox.CYButtons.ContinueCancel, CYMessageBox.CYIcon.Information);//全克隆将会删除之前的备份，是否继续
+                    // Cancel goes back to incremental, and the message is shown again next time.
+                    if (CYMessageBox.Show(ReadXmlSource.ReadNodeString((int)ReadXMLFilePathName.callGroupJobsDetailType, "Clone_FullCloning_Msg"),
+                   Main.porjTitle, CYMessageBox.CYButtons.ContinueCancel, CYMessageBox.CYIcon.Information) != DialogResult.OK)//全克隆将会删除之前的备份，是否继续
+                    {
+                        change.SelectedIndex = 0;
+                        return;
+                    }
                     falg = 1;
                 }
                 Oldlable.BackColor = System.Drawing.Color.Gray;
@@ -457,8 +465,9 @@ namespace DALNETOR.UserControlSchedule
             Oldlable = change;
             ComboBox cbo = this.Controls["cbo_MonthChose"] as ComboBox;
             CheckBox cb = pan_CheckBox.Controls[change.Name] as CheckBox;
+            // A one-item combo (Backtype "7", full only) has no index 1.
             if (cb.Checked)
-                cbo.SelectedIndex = Int32.Parse(change.Tag.ToString());
+                cbo.SelectedIndex = Math.Min(Int32.Parse(change.Tag.ToString()), cbo.Items.Count - 1);
         }
 
         /// <summary>
