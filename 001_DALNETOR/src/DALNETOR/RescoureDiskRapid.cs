@@ -163,9 +163,7 @@ namespace DALNETOR
             Button button = sender as Button;
             try
             {
-                Image old = button.BackgroundImage;
-                button.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Hover.png");
-                if (old != null) old.Dispose();
+                Controler.ButtonImage.Replace(button, Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Hover.png"));
             }
             catch (Exception)
             {
@@ -187,9 +185,7 @@ namespace DALNETOR
             Button button = sender as Button;
             try
             {
-                Image old = button.BackgroundImage;
-                button.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Normal.png");
-                if (old != null) old.Dispose();
+                Controler.ButtonImage.Replace(button, Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Normal.png"));
             }
             catch (Exception)
             {

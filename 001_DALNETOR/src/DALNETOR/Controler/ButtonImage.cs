@@ -6,7 +6,8 @@ namespace DALNETOR.Controler
 {
     /// <summary>
     /// 按钮图片: the hover and normal background images of the new pages' buttons, as the
-    /// existing pages set them in their own Btn_Next_MouseEnter/MouseLeave.
+    /// existing pages set them in their own Btn_Next_MouseEnter/MouseLeave; Replace is how every
+    /// hover handler swaps a background image.
     /// </summary>
     internal static class ButtonImage
     {
@@ -20,13 +21,25 @@ namespace DALNETOR.Controler
             Set(sender, "ButtonBG_Normal.png");
         }
 
+        /// <summary>
+        /// Shows image as the control's background and disposes the one it replaces, which the
+        /// hover handlers loaded from file and nothing else holds.
+        /// </summary>
+        internal static void Replace(Control control, Image image)
+        {
+            Image old = control.BackgroundImage;
+            control.BackgroundImage = image;
+            if (old != null)
+            {
+                old.Dispose();
+            }
+        }
+
         private static void Set(object sender, string file)
         {
             try
             {
-                Image old = ((Button)sender).BackgroundImage;
-                ((Button)sender).BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\" + file);
-                if (old != null) old.Dispose();
+                Replace((Button)sender, Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\" + file));
             }
             catch (Exception)
             {

@@ -235,7 +235,8 @@ namespace DALNETOR.FileShredder
                             imageList1.Images.Add(finfo.Name.Substring(finfo.Name.LastIndexOf(".")), smallIcon);
                         }
                         // The image list keeps its own copy, so the extracted handles go.
-                        DestroyIcons(largeIcon, smallIcon);
+                        DestroyExtracted(largeIcon);
+                        DestroyExtracted(smallIcon);
                     }
 
                     catch (Exception)
@@ -246,7 +247,7 @@ namespace DALNETOR.FileShredder
                         if (iconHandle != null)
                         {
                             imageList1.Images.Add("Error", iconHandle);
-                            DestroyIcons(iconHandle, null);
+                            DestroyExtracted(iconHandle);
                         }
                     }
 
@@ -308,12 +309,12 @@ namespace DALNETOR.FileShredder
                 ExtractIconExW(Path.Combine(Environment.SystemDirectory, "shell32.dll"), 2, ref largeIconHandle, ref smallIconHandle, 1);
                 if (largeIconHandle.ToInt32() > 0)
                 {
-                    DestroyIcons(largeIcon, null);
+                    DestroyExtracted(largeIcon);
                     largeIcon = Icon.FromHandle(largeIconHandle);
                 }
                 if (smallIconHandle.ToInt32() > 0)
                 {
-                    DestroyIcons(smallIcon, null);
+                    DestroyExtracted(smallIcon);
                     smallIcon = Icon.FromHandle(smallIconHandle);
                 }
 
@@ -361,12 +362,12 @@ namespace DALNETOR.FileShredder
             ExtractIconExW(parts[0].Trim('"'), id, ref largeIconHandle2, ref smallIconHandle2, 1);
             if (largeIconHandle2.ToInt32() > 0)
             {
-                DestroyIcons(largeIcon, null);
+                DestroyExtracted(largeIcon);
                 largeIcon = Icon.FromHandle(largeIconHandle2);
             }
             if (smallIconHandle2.ToInt32() > 0)
             {
-                DestroyIcons(smallIcon, null);
+                DestroyExtracted(smallIcon);
                 smallIcon = Icon.FromHandle(smallIconHandle2);
             }
         }
@@ -393,17 +394,13 @@ namespace DALNETOR.FileShredder
 
         /// <summary>
         /// Icon.FromHandle does not own the handle, so an extracted icon that is replaced or
-        /// copied into the image list has its handle destroyed here. Null icons are skipped.
+        /// copied into the image list has its handle destroyed here. A null icon is skipped.
         /// </summary>
-        private static void DestroyIcons(Icon largeIcon, Icon smallIcon)
+        private static void DestroyExtracted(Icon icon)
         {
-            if (largeIcon != null)
+            if (icon != null)
             {
-                DestroyIcon(largeIcon.Handle);
-            }
-            if (smallIcon != null)
-            {
-                DestroyIcon(smallIcon.Handle);
+                DestroyIcon(icon.Handle);
             }
         }
 

@@ -860,9 +860,7 @@ namespace DALNETOR.MessageForm
             Button btn = sender as Button;
             try
             {
-                Image old = btn.BackgroundImage;
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
-                if (old != null) old.Dispose();
+                Controler.ButtonImage.Replace(btn, Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png"));
             }
             catch (Exception ex)
             {
@@ -875,9 +873,7 @@ namespace DALNETOR.MessageForm
             Button btn = sender as Button;
             try
             {
-                Image old = btn.BackgroundImage;
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
-                if (old != null) old.Dispose();
+                Controler.ButtonImage.Replace(btn, Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png"));
             }
             catch (Exception ex)
             {

@@ -177,9 +177,7 @@ namespace DALNETOR.MessageForms
             var btn = sender as Button;
             try
             {
-                Image old = btn.BackgroundImage;
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
-                if (old != null) old.Dispose();
+                Controler.ButtonImage.Replace(btn, Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png"));
             }
             catch (Exception)
             {
@@ -195,9 +193,7 @@ namespace DALNETOR.MessageForms
             var btn = sender as Button;
             try
             {
-                Image old = btn.BackgroundImage;
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
-                if (old != null) old.Dispose();
+                Controler.ButtonImage.Replace(btn, Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png"));
             }
             catch (Exception)
             {
@@ -223,23 +219,17 @@ namespace DALNETOR.MessageForms
         /// </summary>
         private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e)
         {
-            Image old = lbl_CloseImage.BackgroundImage;
-            lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\\\" + "tsclose_2.png");
-            if (old != null) old.Dispose();
+            Controler.ButtonImage.Replace(lbl_CloseImage, new Bitmap(Program.m_DMexePath + "Image\\\\" + "tsclose_2.png"));
         }
 
         private void lbl_CloseImage_MouseHover(object sender, EventArgs e)
         {
-            Image old = lbl_CloseImage.BackgroundImage;
-            lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\\\" + "tsclose_2.png");
-            if (old != null) old.Dispose();
+            Controler.ButtonImage.Replace(lbl_CloseImage, new Bitmap(Program.m_DMexePath + "Image\\\\" + "tsclose_2.png"));
         }
 
         private void lbl_CloseImage_MouseLeave(object sender, EventArgs e)
         {
-            Image old = lbl_CloseImage.BackgroundImage;
-            lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\\\" + "tsclose.png");
-            if (old != null) old.Dispose();
+            Controler.ButtonImage.Replace(lbl_CloseImage, new Bitmap(Program.m_DMexePath + "Image\\\\" + "tsclose.png"));
         }
 
         protected override void Dispose(bool disposing)

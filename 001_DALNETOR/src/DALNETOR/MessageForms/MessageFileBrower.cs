@@ -82,9 +82,7 @@ namespace DALNETOR.MessageForms
             Button btn_Next = sender as Button;
             try
             {
-                Image old = btn_Next.BackgroundImage;
-                btn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
-                if (old != null) old.Dispose();
+                Controler.ButtonImage.Replace(btn_Next, Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png"));
             }
             catch (Exception ex)
             {
@@ -97,9 +95,7 @@ namespace DALNETOR.MessageForms
             Button btn_Next = sender as Button;
             try
             {
-                Image old = btn_Next.BackgroundImage;
-                btn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
-                if (old != null) old.Dispose();
+                Controler.ButtonImage.Replace(btn_Next, Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png"));
             }
             catch (Exception ex)
             {
@@ -141,23 +137,17 @@ namespace DALNETOR.MessageForms
         /// </summary>
         private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e)
         {
-            Image old = lbl_CloseImage.BackgroundImage;
-            lbl_CloseImage.BackgroundImage = (Image)new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png");
-            if (old != null) old.Dispose();
+            Controler.ButtonImage.Replace(lbl_CloseImage, (Image)new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png"));
         }
 
         private void lbl_CloseImage_MouseHover(object sender, EventArgs e)
         {
-            Image old = lbl_CloseImage.BackgroundImage;
-            lbl_CloseImage.BackgroundImage = (Image)new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png");
-            if (old != null) old.Dispose();
+            Controler.ButtonImage.Replace(lbl_CloseImage, (Image)new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png"));
         }
 
         private void lbl_CloseImage_MouseLeave(object sender, EventArgs e)
         {
-            Image old = lbl_CloseImage.BackgroundImage;
-            lbl_CloseImage.BackgroundImage = (Image)new Bitmap(Program.m_DMexePath + "Image\\\\tsclose.png");
-            if (old != null) old.Dispose();
+            Controler.ButtonImage.Replace(lbl_CloseImage, (Image)new Bitmap(Program.m_DMexePath + "Image\\\\tsclose.png"));
         }
 
         private void btn_Cancel_Click_1(object sender, EventArgs e)

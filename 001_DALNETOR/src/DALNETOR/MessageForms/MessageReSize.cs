@@ -224,9 +224,7 @@ namespace DALNETOR.MessageForms {
 			Button button = sender as Button;
 			// A missing hover image is logged and the button keeps its current background.
 			try {
-				System.Drawing.Image old = button.BackgroundImage;
-				button.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
-				if (old != null) old.Dispose();
+				Controler.ButtonImage.Replace(button, System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png"));
 			} catch (Exception) {
 				int id = 1;
 				object[] objArray1 = new object[]
@@ -243,9 +241,7 @@ namespace DALNETOR.MessageForms {
 		private void Btn_Next_MouseLeave(object sender, EventArgs e) {
 			Button button = sender as Button;
 			try {
-				System.Drawing.Image old = button.BackgroundImage;
-				button.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
-				if (old != null) old.Dispose();
+				Controler.ButtonImage.Replace(button, System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png"));
 			} catch (Exception) {
 				int id = 1;
 				object[] objArray1 = new object[]
@@ -280,21 +276,15 @@ namespace DALNETOR.MessageForms {
 		}
 
 		private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e) {
-			Image old = lbl_CloseImage.BackgroundImage;
-			lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png");
-			if (old != null) old.Dispose();
+			Controler.ButtonImage.Replace(lbl_CloseImage, new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png"));
 		}
 
 		private void lbl_CloseImage_MouseHover(object sender, EventArgs e) {
-			Image old = lbl_CloseImage.BackgroundImage;
-			lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png");
-			if (old != null) old.Dispose();
+			Controler.ButtonImage.Replace(lbl_CloseImage, new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png"));
 		}
 
 		private void lbl_CloseImage_MouseLeave(object sender, EventArgs e) {
-			Image old = lbl_CloseImage.BackgroundImage;
-			lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\\\tsclose.png");
-			if (old != null) old.Dispose();
+			Controler.ButtonImage.Replace(lbl_CloseImage, new Bitmap(Program.m_DMexePath + "Image\\\\tsclose.png"));
 		}
 
 		/// <summary>

@@ -407,9 +407,7 @@ namespace DALNETOR.UserControlFormNavigation
             {
                 // The image is reloaded from disk on every hover, and a missing file is only
                 // logged, so the button keeps its old background.
-                System.Drawing.Image old = btn.BackgroundImage;
-                btn.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
-                if (old != null) old.Dispose();
+                Controler.ButtonImage.Replace(btn, System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png"));
             }
             catch (System.Exception)
             {
@@ -422,9 +420,7 @@ namespace DALNETOR.UserControlFormNavigation
             Button btn = sender as Button;
             try
             {
-                System.Drawing.Image old = btn.BackgroundImage;
-                btn.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
-                if (old != null) old.Dispose();
+                Controler.ButtonImage.Replace(btn, System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png"));
             }
             catch (System.Exception)
             {
