@@ -53,7 +53,7 @@ namespace EasyUILib
         /// <summary>
         /// Unadvises every sink that is still connected.
         /// </summary>
-        private void Finalize()
+        private void UnadviseAll()
         {
             lock (this)
             {

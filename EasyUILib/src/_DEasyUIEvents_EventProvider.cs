@@ -16,10 +16,8 @@ namespace EasyUILib
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
-            System.Guid tmpIID = new System.Guid(0x54084610, 0x2B8A, 0x4E7B, 0x9A, 0xEF, 0xDD, 0x9B, 0xBC, 0xA2, 0x97, 0x5B);
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = tmpConnectionPoint;
+            System.Guid iid = typeof(_DEasyUIEvents).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
 
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -87,7 +85,7 @@ namespace EasyUILib
 
         public void Dispose()
         {
-            Finalize();
+            UnadviseAll();
             System.GC.SuppressFinalize(this);
         }
     }
