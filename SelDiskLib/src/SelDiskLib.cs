@@ -44,7 +44,7 @@ namespace SelDiskLib
 
     internal sealed partial class _DSelDiskEvents_EventProvider
     {
-        private void Finalize()
+        private void UnadviseAll()
         {
             lock (this)
             {
