@@ -920,10 +920,8 @@ namespace DALNETOR
                 // The splash is hidden, not closed, so this form and its ActiveX control stay
                 // alive behind efbComOcx.
                 this.Visible = false;
-                Main m = new Main();
-                m.Show();
+                new Main().Show();
             }
-            return;
         }
        
         /// <summary>
