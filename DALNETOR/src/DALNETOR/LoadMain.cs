@@ -747,12 +747,12 @@ namespace DALNETOR
             Program.registerInfo.ProductID = RegType.ToString();
             // Request 39 returns the stored settings. An empty FsMain_FirstStart is treated the
             // same as "false", so a settings store that lacks a value also counts as a first run.
-            string s1 = efbComOcx.DoRequest(39, "<xml></xml>");
+            string settingsXml = efbComOcx.DoRequest(39, "<xml></xml>");
             XmlDocument doc_ini = new XmlDocument();
-            doc_ini.LoadXml(s1);
-            XmlNode root1 = doc_ini.DocumentElement;
-            string s2 = root1.SelectSingleNode("FsMain_FirstStart").InnerText;
-            if (s2 == "false" || s2 == "")
+            doc_ini.LoadXml(settingsXml);
+            XmlNode settingsRoot = doc_ini.DocumentElement;
+            string firstStartValue = settingsRoot.SelectSingleNode("FsMain_FirstStart").InnerText;
+            if (firstStartValue == "false" || firstStartValue == "")
             {
                 firstStart = true;
                 // Builds the default settings, for example
@@ -760,29 +760,29 @@ namespace DALNETOR
                 // It is saved with request 40. Writing "true" back is what stops later runs from
                 // taking this branch again.
                 XmlDocument doc = new XmlDocument();
-                XmlElement s = doc.CreateElement("xml");
-                XmlElement s1_1 = doc.CreateElement("CHK_SETTING1");
-                XmlElement s2_1 = doc.CreateElement("CHK_SETTING2");
-                XmlElement s3 = doc.CreateElement("CHK_SETTING3");
-                XmlElement s4 = doc.CreateElement("CHK_SETTING4");
-                XmlElement s5 = doc.CreateElement("CHK_SETTING5");
-                XmlElement s6 = doc.CreateElement("CHK_SETTING6");
-                XmlElement s7 = doc.CreateElement("FsMain_FirstStart");
-                s1_1.AppendChild(doc.CreateTextNode("1"));
-                s2_1.AppendChild(doc.CreateTextNode("5"));
-                s3.AppendChild(doc.CreateTextNode("1"));
-                s4.AppendChild(doc.CreateTextNode("1"));
-                s5.AppendChild(doc.CreateTextNode("1"));
-                s6.AppendChild(doc.CreateTextNode("1"));
-                s7.AppendChild(doc.CreateTextNode("true"));
-                s.AppendChild(s1_1);
-                s.AppendChild(s2_1);
-                s.AppendChild(s3);
-                s.AppendChild(s4);
-                s.AppendChild(s5);
-                s.AppendChild(s6);
-                s.AppendChild(s7);
-                doc.AppendChild(s);
+                XmlElement settingsElement = doc.CreateElement("xml");
+                XmlElement setting1 = doc.CreateElement("CHK_SETTING1");
+                XmlElement setting2 = doc.CreateElement("CHK_SETTING2");
+                XmlElement setting3 = doc.CreateElement("CHK_SETTING3");
+                XmlElement setting4 = doc.CreateElement("CHK_SETTING4");
+                XmlElement setting5 = doc.CreateElement("CHK_SETTING5");
+                XmlElement setting6 = doc.CreateElement("CHK_SETTING6");
+                XmlElement firstStartElement = doc.CreateElement("FsMain_FirstStart");
+                setting1.AppendChild(doc.CreateTextNode("1"));
+                setting2.AppendChild(doc.CreateTextNode("5"));
+                setting3.AppendChild(doc.CreateTextNode("1"));
+                setting4.AppendChild(doc.CreateTextNode("1"));
+                setting5.AppendChild(doc.CreateTextNode("1"));
+                setting6.AppendChild(doc.CreateTextNode("1"));
+                firstStartElement.AppendChild(doc.CreateTextNode("true"));
+                settingsElement.AppendChild(setting1);
+                settingsElement.AppendChild(setting2);
+                settingsElement.AppendChild(setting3);
+                settingsElement.AppendChild(setting4);
+                settingsElement.AppendChild(setting5);
+                settingsElement.AppendChild(setting6);
+                settingsElement.AppendChild(firstStartElement);
+                doc.AppendChild(settingsElement);
                 efbComOcx.DoRequest(40, doc.InnerXml);
             }
             Program.DebugMsg("endShowRegister", "", 0);
