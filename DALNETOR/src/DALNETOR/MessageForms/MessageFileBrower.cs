@@ -52,7 +52,7 @@ namespace DALNETOR.MessageForms
         /// <param name="e"></param>
         private void MessageLink_Load(object sender, EventArgs e)
         {
-            lbl_CloseImage.BackgroundImage = (Image)new Bitmap(Program.m_DMexePath + "Image\\\\tsclose.png");
+            lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\\\tsclose.png");
 
             // Order matters here. A ProductGuid of "0" picks the free banner whatever the
             // ProductID is, then ProductID "22" picks workstation, and anything else falls to
@@ -137,17 +137,17 @@ namespace DALNETOR.MessageForms
         /// </summary>
         private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e)
         {
-            Controler.ButtonImage.Replace(lbl_CloseImage, (Image)new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png"));
+            Controler.ButtonImage.Replace(lbl_CloseImage, new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png"));
         }
 
         private void lbl_CloseImage_MouseHover(object sender, EventArgs e)
         {
-            Controler.ButtonImage.Replace(lbl_CloseImage, (Image)new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png"));
+            Controler.ButtonImage.Replace(lbl_CloseImage, new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png"));
         }
 
         private void lbl_CloseImage_MouseLeave(object sender, EventArgs e)
         {
-            Controler.ButtonImage.Replace(lbl_CloseImage, (Image)new Bitmap(Program.m_DMexePath + "Image\\\\tsclose.png"));
+            Controler.ButtonImage.Replace(lbl_CloseImage, new Bitmap(Program.m_DMexePath + "Image\\\\tsclose.png"));
         }
 
         private void btn_Cancel_Click_1(object sender, EventArgs e)
