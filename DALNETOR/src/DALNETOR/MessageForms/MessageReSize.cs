@@ -226,15 +226,7 @@ namespace DALNETOR.MessageForms {
 			try {
 				Controler.ButtonImage.Replace(button, System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png"));
 			} catch (Exception) {
-				int id = 1;
-				object[] objArray1 = new object[]
-				{
-					"Image lost:lost file ",
-					Program.GetCurrentCodeFileName(),
-					" lost line ",
-					Program.GetCurrentCodeLineNumber()
-				};
-				Program.WriteLog(id, string.Concat(objArray1));
+				Program.WriteLog(1, "Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber());
 			}
 		}
 
@@ -243,15 +235,7 @@ namespace DALNETOR.MessageForms {
 			try {
 				Controler.ButtonImage.Replace(button, System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png"));
 			} catch (Exception) {
-				int id = 1;
-				object[] objArray1 = new object[]
-				{
-					"Image lost:lost file ",
-					Program.GetCurrentCodeFileName(),
-					" lost line ",
-					Program.GetCurrentCodeLineNumber()
-				};
-				Program.WriteLog(id, string.Concat(objArray1));
+				Program.WriteLog(1, "Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber());
 			}
 		}
 
