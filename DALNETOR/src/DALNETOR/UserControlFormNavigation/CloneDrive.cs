@@ -85,13 +85,13 @@ namespace DALNETOR.UserControlFormNavigation
             // Stopped at once so the one-second tick fires a single request, not one per second
             // while the disk list loads.
             timer2.Stop();
-            string request = axSelDisk1.DoRequest(1, "<xml>" +
+            string reply = axSelDisk1.DoRequest(1, "<xml>" +
                 "<type>" + "1" + "</type>" +
                 "<backup>" + "" + "</backup>" +
                 "<selType>" + "" + "</selType>" +
                 "</xml>");
             XmlDocument Doc = new XmlDocument();
-            Doc.LoadXml(request);
+            Doc.LoadXml(reply);
             XmlNode root = Doc.DocumentElement;
             XmlNode errNode = root.SelectSingleNode("err");
             // On a nonzero err the wait dialog closes too, and if the error text is empty
@@ -99,7 +99,7 @@ namespace DALNETOR.UserControlFormNavigation
             if (errNode.InnerText != "0")
             {
                 wait.Close();
-                string resultPhase = ErrorInfoRes.ErrorrInfoCode(request);
+                string resultPhase = ErrorInfoRes.ErrorrInfoCode(reply);
                 if (resultPhase != "")
                 {
                     CYMessageBox.Show(resultPhase, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
@@ -165,19 +165,19 @@ namespace DALNETOR.UserControlFormNavigation
                 }
                 // Values are escaped so that characters such as & or < in a disk identifier cannot
                 // break the request XML.
-                string request = LoadMain.efbComOcx.DoRequest(36, "<xml>" +
+                string reply = LoadMain.efbComOcx.DoRequest(36, "<xml>" +
                     "<type>" + System.Security.SecurityElement.Escape(diskDetail.CloneDetail.CloneType) + "</type>" +
                     "<dst>" + System.Security.SecurityElement.Escape(diskDetail.CloneDetail.Dst) + "</dst>" +
                     "</xml>");
                 XmlDocument Doc = new XmlDocument();
-                Doc.LoadXml(request);
+                Doc.LoadXml(reply);
                 XmlNode root = Doc.DocumentElement;
-                XmlNode queuePath = root.SelectSingleNode("task");
+                XmlNode taskNode = root.SelectSingleNode("task");
                 // A task value other than "0" is an existing task on the target. Scheme "0" and
                 // other schemes get different warnings, and continuing sends it to dispatch 33.
                 // Both timers are started before the prompt, so they keep running even if the user
                 // cancels.
-                if (queuePath.InnerText != "0")
+                if (taskNode.InnerText != "0")
                 {
                     timer1.Start();
                     UserControlForm.LeftItemExplorerBarServer.timer1.Start();
@@ -198,7 +198,7 @@ namespace DALNETOR.UserControlFormNavigation
                         }
                     }
                     LoadMain.efbComOcx.DoDispatch(33, "<xml>" +
-                            "<task>" + System.Security.SecurityElement.Escape(queuePath.InnerText) + "</task>" +
+                            "<task>" + System.Security.SecurityElement.Escape(taskNode.InnerText) + "</task>" +
                             "</xml>");
                     // Sets falg to 2 on the side bar after the dispatch.
                     UserControlForm.LeftItemExplorerBarServer.falg = 2;
