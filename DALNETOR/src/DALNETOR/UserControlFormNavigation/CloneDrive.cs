@@ -138,8 +138,7 @@ namespace DALNETOR.UserControlFormNavigation
                 if (diskDetail.Type == "3")
                 {
                     MessageForms.MessageReSize mr = new MessageForms.MessageReSize(diskDetail, panlControl);
-                    DialogResult dr = mr.ShowDialog();
-                    if (dr == DialogResult.Cancel)
+                    if (mr.ShowDialog() == DialogResult.Cancel)
                     {
                         return;
                     }
@@ -147,8 +146,7 @@ namespace DALNETOR.UserControlFormNavigation
                 }
                 else
                 {
-                    DialogResult temp= CYMessageBox.Show(ReadXmlSource.ReadNodeString(1, "Clone_Disk_Type_Format"), Main.porjTitle, CYMessageBox.CYButtons.ContinueCancel, CYMessageBox.CYIcon.Information);
-                    if (temp == DialogResult.Cancel)
+                    if (CYMessageBox.Show(ReadXmlSource.ReadNodeString(1, "Clone_Disk_Type_Format"), Main.porjTitle, CYMessageBox.CYButtons.ContinueCancel, CYMessageBox.CYIcon.Information) == DialogResult.Cancel)
                     {
                         return;
                     }
@@ -158,8 +156,7 @@ namespace DALNETOR.UserControlFormNavigation
             // accepting asks the service for a task tied to the target disk.
             if (diskDetail.ClearDisk != "0")
             {
-                DialogResult diaResut = CYMessageBox.Show(ReadXmlSource.ReadNodeString(2, "Clone_JS_SystemStruct_Format"), Main.porjTitle, CYMessageBox.CYButtons.YesNo, CYMessageBox.CYIcon.Information);
-                if (diaResut == DialogResult.No)
+                if (CYMessageBox.Show(ReadXmlSource.ReadNodeString(2, "Clone_JS_SystemStruct_Format"), Main.porjTitle, CYMessageBox.CYButtons.YesNo, CYMessageBox.CYIcon.Information) == DialogResult.No)
                 {
                     return;
                 }
@@ -183,16 +180,14 @@ namespace DALNETOR.UserControlFormNavigation
                     UserControlForm.LeftItemExplorerBarServer.timer1.Start();
                     if (RescoureMirrorCloneSetting.projdetail.Scheme == "0")
                     {
-                        DialogResult dia = CYMessageBox.Show(ReadXmlSource.ReadNodeString(1, "Clone_Target_HardDrive_Schedule"), Main.porjTitle, CYMessageBox.CYButtons.ContinueCancel, CYMessageBox.CYIcon.Information);
-                        if (dia == DialogResult.Cancel)
+                        if (CYMessageBox.Show(ReadXmlSource.ReadNodeString(1, "Clone_Target_HardDrive_Schedule"), Main.porjTitle, CYMessageBox.CYButtons.ContinueCancel, CYMessageBox.CYIcon.Information) == DialogResult.Cancel)
                         {
                             return;
                         }
                     }
                     else
                     {
-                        DialogResult dia = CYMessageBox.Show(ReadXmlSource.ReadNodeString(1, "Clone_Target_HardDrive"), Main.porjTitle, CYMessageBox.CYButtons.ContinueCancel, CYMessageBox.CYIcon.Information);
-                        if (dia == DialogResult.Cancel)
+                        if (CYMessageBox.Show(ReadXmlSource.ReadNodeString(1, "Clone_Target_HardDrive"), Main.porjTitle, CYMessageBox.CYButtons.ContinueCancel, CYMessageBox.CYIcon.Information) == DialogResult.Cancel)
                         {
                             return;
                         }
@@ -303,29 +298,25 @@ namespace DALNETOR.UserControlFormNavigation
                     CYMessageBox.Show(ReadXmlSource.ReadNodeString(2, "Clone_JS_NotHiddenPartion"), Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                     return false;
                 case -5:
-                    DialogResult diaResult = CYMessageBox.Show(ReadXmlSource.ReadNodeString(2, "Restore_JS_NoSourceDisk"), Main.porjTitle, CYMessageBox.CYButtons.YesNo, CYMessageBox.CYIcon.Question);
-                    if (diaResult == DialogResult.No)
+                    if (CYMessageBox.Show(ReadXmlSource.ReadNodeString(2, "Restore_JS_NoSourceDisk"), Main.porjTitle, CYMessageBox.CYButtons.YesNo, CYMessageBox.CYIcon.Question) == DialogResult.No)
                     {
                         return false;
                     }
                     return true;
                 case -6:
-                    DialogResult diaResult1 = CYMessageBox.Show(ReadXmlSource.ReadNodeString(2, "Clone_JS_SystemStruct_Format"), Main.porjTitle, CYMessageBox.CYButtons.YesNo, CYMessageBox.CYIcon.Question);
-                    if (diaResult1 == DialogResult.No)
+                    if (CYMessageBox.Show(ReadXmlSource.ReadNodeString(2, "Clone_JS_SystemStruct_Format"), Main.porjTitle, CYMessageBox.CYButtons.YesNo, CYMessageBox.CYIcon.Question) == DialogResult.No)
                     {
                         return false;
                     }
                     return true;
                 case -7:
-                    DialogResult diaResult2 = CYMessageBox.Show(ReadXmlSource.ReadNodeString(2, "Restore_JS_Information_7"), Main.porjTitle, CYMessageBox.CYButtons.YesNo, CYMessageBox.CYIcon.Question);
-                    if (diaResult2 == DialogResult.No)
+                    if (CYMessageBox.Show(ReadXmlSource.ReadNodeString(2, "Restore_JS_Information_7"), Main.porjTitle, CYMessageBox.CYButtons.YesNo, CYMessageBox.CYIcon.Question) == DialogResult.No)
                     {
                         return false;
                     }
                     return true;
                 case -8:
-                    DialogResult diaResult5 = CYMessageBox.Show(ReadXmlSource.ReadNodeString(2, "Clone_JS_Information_8"), Main.porjTitle, CYMessageBox.CYButtons.YesNo, CYMessageBox.CYIcon.Question);
-                    if (diaResult5 == DialogResult.No)
+                    if (CYMessageBox.Show(ReadXmlSource.ReadNodeString(2, "Clone_JS_Information_8"), Main.porjTitle, CYMessageBox.CYButtons.YesNo, CYMessageBox.CYIcon.Question) == DialogResult.No)
                     {
                         return false;
                     }
