@@ -99,10 +99,10 @@ namespace DALNETOR.UserControlFormNavigation
             // Panel2 holds a single page, so the current page is cleared before the next one is
             // added.
             panlControl.Panel2.Controls.Clear();
-            ViewLog UserControlHelpUs = new ViewLog(panlControl);
-            UserControlHelpUs.Dock = DockStyle.Fill;
-            UserControlHelpUs.Location = new Point(0, 0);
-            panlControl.Panel2.Controls.Add(UserControlHelpUs);
+            ViewLog viewLog = new ViewLog(panlControl);
+            viewLog.Dock = DockStyle.Fill;
+            viewLog.Location = new Point(0, 0);
+            panlControl.Panel2.Controls.Add(viewLog);
         }
         public void requestPageMirrorClone(object sender, EventArgs e)
         {
@@ -110,10 +110,10 @@ namespace DALNETOR.UserControlFormNavigation
             // mode.
             RescoureSelectDiskDetailClone.mirrorFlag = 1;
             panlControl.Panel2.Controls.Clear();
-            RescoureMirrorCloneSetting UserControlDriverClone = new RescoureMirrorCloneSetting(panlControl);
-            UserControlDriverClone.Dock = DockStyle.Fill;
-            UserControlDriverClone.Location = new Point(0, 0);
-            panlControl.Panel2.Controls.Add(UserControlDriverClone);       
+            RescoureMirrorCloneSetting mirrorSetting = new RescoureMirrorCloneSetting(panlControl);
+            mirrorSetting.Dock = DockStyle.Fill;
+            mirrorSetting.Location = new Point(0, 0);
+            panlControl.Panel2.Controls.Add(mirrorSetting);       
         }
         public void requestPageUIServeClone(object sender, EventArgs e)
         {
@@ -122,10 +122,10 @@ namespace DALNETOR.UserControlFormNavigation
             RescoureSelectDiskDetailClone.mirrorFlag = 0;
             RescoureMirrorCloneSetting.projdetail = new PorjDetail();
             panlControl.Panel2.Controls.Clear();
-            CloneDrive  UserControlDriverClone = new CloneDrive(panlControl);
-            UserControlDriverClone.Dock = DockStyle.Fill;
-            UserControlDriverClone.Location = new Point(0, 0);
-            panlControl.Panel2.Controls.Add(UserControlDriverClone);
+            CloneDrive  cloneDrive = new CloneDrive(panlControl);
+            cloneDrive.Dock = DockStyle.Fill;
+            cloneDrive.Location = new Point(0, 0);
+            panlControl.Panel2.Controls.Add(cloneDrive);
             
         }
         public void requestPageUIServeClonePartition(object sender, EventArgs e)
@@ -133,10 +133,10 @@ namespace DALNETOR.UserControlFormNavigation
             panlControl.Panel2.Controls.Clear();
             // Dispatch 27 runs before the convert page is constructed.
             LoadMain.efbComOcx.DoDispatch(27, "<xml></xml>");
-            DALNETOR.ConsoleForms.ConvertVirtualMachineType UserControlDriverClone = new DALNETOR.ConsoleForms.ConvertVirtualMachineType(panlControl);
-            UserControlDriverClone.Dock = DockStyle.Fill;
-            UserControlDriverClone.Location = new Point(0, 0);
-            panlControl.Panel2.Controls.Add(UserControlDriverClone);
+            DALNETOR.ConsoleForms.ConvertVirtualMachineType convertType = new DALNETOR.ConsoleForms.ConvertVirtualMachineType(panlControl);
+            convertType.Dock = DockStyle.Fill;
+            convertType.Location = new Point(0, 0);
+            panlControl.Panel2.Controls.Add(convertType);
             
         }
         /// <summary>
