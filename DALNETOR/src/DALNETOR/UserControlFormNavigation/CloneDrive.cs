@@ -370,10 +370,10 @@ namespace DALNETOR.UserControlFormNavigation
             if (RescoureSelectDiskDetailClone.mirrorFlag == 1)
             {
                 panlControl.Panel2.Controls.Clear();
-                RescoureMirrorCloneSetting sbd = new RescoureMirrorCloneSetting(panlControl,"0");
-                sbd.Dock = DockStyle.Fill;
-                sbd.Location = new System.Drawing.Point(0, 0);
-                panlControl.Panel2.Controls.Add(sbd);
+                RescoureMirrorCloneSetting mirrorSetting = new RescoureMirrorCloneSetting(panlControl,"0");
+                mirrorSetting.Dock = DockStyle.Fill;
+                mirrorSetting.Location = new System.Drawing.Point(0, 0);
+                panlControl.Panel2.Controls.Add(mirrorSetting);
             }
             else
             {
