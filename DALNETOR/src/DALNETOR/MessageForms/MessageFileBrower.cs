@@ -79,10 +79,10 @@ namespace DALNETOR.MessageForms
         /// </summary>
         private void Btn_Next_MouseEnter(object sender, EventArgs e)
         {
-            Button btn_Next = sender as Button;
+            Button button = sender as Button;
             try
             {
-                Controler.ButtonImage.Replace(btn_Next, Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png"));
+                Controler.ButtonImage.Replace(button, Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png"));
             }
             catch (Exception ex)
             {
@@ -92,10 +92,10 @@ namespace DALNETOR.MessageForms
 
         private void Btn_Next_MouseLeave(object sender, EventArgs e)
         {
-            Button btn_Next = sender as Button;
+            Button button = sender as Button;
             try
             {
-                Controler.ButtonImage.Replace(btn_Next, Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png"));
+                Controler.ButtonImage.Replace(button, Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png"));
             }
             catch (Exception ex)
             {
