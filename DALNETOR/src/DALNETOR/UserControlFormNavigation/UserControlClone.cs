@@ -74,17 +74,17 @@ namespace DALNETOR.UserControlFormNavigation
                 link_Mirr.Click += requestPageMirrorClone;        
                 Btn_Mrr.Click += requestPageMirrorClone;
 
-                Btn_Setting.Click += requestPageUIServeClonePartitions;
-                lbl_Settings.Click += requestPageUIServeClonePartitions;
+                Btn_Setting.Click += showCloneSetting;
+                lbl_Settings.Click += showCloneSetting;
 
-                Btn_VM.Click += requestPageUIServeClonePartition;
-                lbl_VM.Click += requestPageUIServeClonePartition;
+                Btn_VM.Click += requestPageConvert;
+                lbl_VM.Click += requestPageConvert;
 
                 Btn_Logs.Click += requestPageUILogs;
                 link_logs.Click += requestPageUILogs;
 
-                Btn_Problems.Click += requestPageUIIE;
-                lbl_Problems.Click += requestPageUIIE;
+                Btn_Problems.Click += showBootProblems;
+                lbl_Problems.Click += showBootProblems;
             }
             // The notice starts hidden in the designer. Here it is only ever hidden, when
             // ProductGuid is "1".
@@ -128,7 +128,7 @@ namespace DALNETOR.UserControlFormNavigation
             panlControl.Panel2.Controls.Add(cloneDrive);
             
         }
-        public void requestPageUIServeClonePartition(object sender, EventArgs e)
+        public void requestPageConvert(object sender, EventArgs e)
         {
             panlControl.Panel2.Controls.Clear();
             // Dispatch 27 runs before the convert page is constructed.
@@ -142,13 +142,13 @@ namespace DALNETOR.UserControlFormNavigation
         /// <summary>
         /// The settings and boot-problem entries open modal dialogs and leave Panel2 unchanged.
         /// </summary>
-        public void requestPageUIServeClonePartitions(object sender, EventArgs e)
+        public void showCloneSetting(object sender, EventArgs e)
         {
             CloneSetting frm = new CloneSetting();
             frm.ShowDialog();
             frm.Dispose();
         }
-        public void requestPageUIIE(object sender, EventArgs e)
+        public void showBootProblems(object sender, EventArgs e)
         {
             BootProblems frm = new BootProblems();
             frm.ShowDialog();
