@@ -213,10 +213,6 @@ namespace DALNETOR.MessageForms
             Close();
         }
 
-        /// <summary>
-        /// This handler and the two below are wired to panel3, the title strip, rather than to the
-        /// close panel itself.
-        /// </summary>
         private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e)
         {
             Controler.ButtonImage.Replace(lbl_CloseImage, new Bitmap(Program.m_DMexePath + "Image\\\\" + "tsclose_2.png"));
