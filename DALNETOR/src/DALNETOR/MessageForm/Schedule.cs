@@ -236,15 +236,15 @@ namespace DALNETOR.MessageForm
                 // summary lines.
                 this.arraylist.Clear();
                 detail.Scheme = "0";
-                // i stays 0 for daily and one-time, which have no day check.
-                int i = 0;
+                // code stays 0 for daily and one-time, which have no day check.
+                int code = 0;
                 if (this.rdo_Monthly.Checked)
                 {
-                    i = SubmitMonthly();
+                    code = SubmitMonthly();
                 }
                 else if (this.rdo_Weekly.Checked)
                 {
-                    i = SubmitWeekly();
+                    code = SubmitWeekly();
                 }
                 else if (this.rdo_Daily.Checked)
                 {
@@ -257,13 +257,13 @@ namespace DALNETOR.MessageForm
                 // Codes 1 and 2 keep the dialog open. detail may already hold the new Type and day
                 // lists, and the list may hold partial lines; the Clear above discards those lines
                 // on the next try.
-                if (i == 1)
+                if (code == 1)
                 {
                     MessageBox.Show(ReadXmlSource.ReadNodeString(1, "Backup_Schedule_SelectDate_Note"), Main.porjTitle,
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                else if (i == 2)
+                else if (code == 2)
                 {
                     MessageBox.Show(ReadXmlSource.ReadNodeString(1, "Schedule_NoneFullBackup_Note"), Main.porjTitle,
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
