@@ -817,15 +817,15 @@ namespace DALNETOR.MessageForm
         /// <summary>
         /// 弹出窗口登陆
         /// </summary>
-        private void AdminLogin(string errorMsg, string iTag)
+        private void AdminLogin(string errorMsg, string strTag)
         {
             // Any result other than OK leaves detail unchanged and the dialog open.
-            DALNETOR.UserControlTools.AdminLogin rt = new DALNETOR.UserControlTools.AdminLogin();
-            rt.ErrorMsg = errorMsg;
-            DialogResult dr = rt.ShowDialog();
+            DALNETOR.UserControlTools.AdminLogin login = new DALNETOR.UserControlTools.AdminLogin();
+            login.ErrorMsg = errorMsg;
+            DialogResult dr = login.ShowDialog();
             if (dr == DialogResult.OK)
             {
-                CheckLocalAccount(rt.UserName, rt.Password, iTag);
+                CheckLocalAccount(login.UserName, login.Password, strTag);
             }
         }
         /// <summary>
