@@ -537,7 +537,7 @@ namespace DALNETOR.MessageForm
         {
             detail.Type = "4";
             string fullday = "";
-            string s_addday = "";
+            string incrementday = "";
             string backupday = "";
             string diffday = "";
             //循环所有控件把调度时间选出来
@@ -555,7 +555,7 @@ namespace DALNETOR.MessageForm
                     {
                         if (lb.Tag.ToString() == "0")
                         {
-                            s_addday += c.Name + "|";
+                            incrementday += c.Name + "|";
                         }
                         else if (lb.Tag.ToString() == "1")
                         {
@@ -572,7 +572,7 @@ namespace DALNETOR.MessageForm
             }
             detail.Backupday = backupday;
             detail.Fullday = fullday;
-            detail.Incrementday = s_addday;
+            detail.Incrementday = incrementday;
             detail.DifferentBackupDay = diffday;
             arraylist.Add(string.Format(ReadXmlSource.ReadNodeString(1, "Schedule_BackupScheme"), this.Backup_Simple.Text));
             arraylist.Add(string.Format(ReadXmlSource.ReadNodeString(1, "Schedule_RunTaskType"), this.rdo_Monthly.Text));
@@ -589,10 +589,10 @@ namespace DALNETOR.MessageForm
             {
                 return 2;
             }
-            if (s_addday != "")
+            if (incrementday != "")
             {
-                s_addday = s_addday.Replace('|', ',');
-                arraylist.Add(ReadXmlSource.ReadNodeString(1, "FileBackup_IBP_Title") + ":" + "(" + s_addday.Substring(0, s_addday.Length - 1) + ")");
+                incrementday = incrementday.Replace('|', ',');
+                arraylist.Add(ReadXmlSource.ReadNodeString(1, "FileBackup_IBP_Title") + ":" + "(" + incrementday.Substring(0, incrementday.Length - 1) + ")");
             }
             if (diffday != "")
             {
@@ -606,7 +606,7 @@ namespace DALNETOR.MessageForm
         {
             detail.Type = "3";
             string fullday = "";
-            string s_addday = "";
+            string incrementday = "";
             string Diffday = "";
             string backupday = "";
             string differentInformations = "";
@@ -625,11 +625,11 @@ namespace DALNETOR.MessageForm
                         {
                             if (c.Name == "0")
                             {
-                                s_addday += 7 + "|";
+                                incrementday += 7 + "|";
                             }
                             else
                             {
-                                s_addday += c.Name + "|";
+                                incrementday += c.Name + "|";
                             }
                         }
                         else if (lb.Tag.ToString() == "1")
@@ -662,7 +662,7 @@ namespace DALNETOR.MessageForm
             }
             detail.Backupday = backupday;
             detail.Fullday = fullday;
-            detail.Incrementday = s_addday;
+            detail.Incrementday = incrementday;
             detail.DifferentBackupDay = Diffday;
             arraylist.Add(string.Format(ReadXmlSource.ReadNodeString(1, "Schedule_BackupScheme"), this.Backup_Simple.Text));
             arraylist.Add(string.Format(ReadXmlSource.ReadNodeString(1, "Schedule_RunTaskType"), this.rdo_Weekly.Text));
@@ -675,10 +675,10 @@ namespace DALNETOR.MessageForm
             {
                 return 2;
             }
-            if (s_addday != "")
+            if (incrementday != "")
             {
-                s_addday = s_addday.Replace('|', ',');
-                arraylist.Add(ReadXmlSource.ReadNodeString(1, "FileBackup_IBP_Title") + ":" + "(" + s_addday.Substring(0, s_addday.Length - 1) + ")");
+                incrementday = incrementday.Replace('|', ',');
+                arraylist.Add(ReadXmlSource.ReadNodeString(1, "FileBackup_IBP_Title") + ":" + "(" + incrementday.Substring(0, incrementday.Length - 1) + ")");
             }
             if (Diffday != "")
             {
