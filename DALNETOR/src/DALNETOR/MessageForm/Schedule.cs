@@ -609,7 +609,6 @@ namespace DALNETOR.MessageForm
             string incrementday = "";
             string Diffday = "";
             string backupday = "";
-            string differentInformations = "";
 
             //循环所有控件把调度时间选出来
             for (int i = 0; i < 7; i++)
@@ -651,7 +650,6 @@ namespace DALNETOR.MessageForm
                         {
                             backupday += c.Name + "|";
                         }
-                        differentInformations += lb.Text + "|";
                     }
                 }
             }
