@@ -96,75 +96,75 @@ namespace DALNETOR.UserControlSchedule
             // '|'-separated day numbers, and both 0 and 7 mean Sunday. Label Tag 1 marks a
             // full-backup day (gray, white text) and Tag 0 any other day; incremental days get a
             // border and DiffList days get light gray.
-            ArrayList list1; ArrayList list2; ArrayList list3;
+            ArrayList fullDays; ArrayList incrementDays; ArrayList diffDays;
             string backup = "";
             //如果为增量，则获取天数
             if (detail.Type == "3")
             {
                 // Only jobs of this type carry saved day lists. Other types start with empty lists
                 // and fall through to the default layout below.
-                list1 = new ArrayList(detail.Fullday.Split('|'));
-                list2 = new ArrayList(detail.Incrementday.Split('|'));
-                list3 = new ArrayList(detail.Backupday.Split('|'));
+                fullDays = new ArrayList(detail.Fullday.Split('|'));
+                incrementDays = new ArrayList(detail.Incrementday.Split('|'));
+                diffDays = new ArrayList(detail.Backupday.Split('|'));
                 backup = detail.Backupday;
                 this.cbo_ChoseWeek.Text = detail.Interval;
             }
             else
             {
-                list1 = new ArrayList();
-                list2 = new ArrayList();
-                list3 = new ArrayList();
+                fullDays = new ArrayList();
+                incrementDays = new ArrayList();
+                diffDays = new ArrayList();
                 this.cbo_ChoseWeek.Text = "00";
             }
-            // Removes full and incremental days from the backup-day list, so list3 keeps only days
+            // Removes full and incremental days from the backup-day list, so diffDays keeps only days
             // that are neither. Example: Fullday "7", Incrementday "1|2" and Backupday "7|1|2|5"
-            // give list1 {0}, list2 {1,2} and list3 {5}.
-            for (int i = 0; i < list1.Count; i++)
+            // give fullDays {0}, incrementDays {1,2} and diffDays {5}.
+            for (int i = 0; i < fullDays.Count; i++)
             {
-                if (list1[i].ToString() == "7")
+                if (fullDays[i].ToString() == "7")
                 {
-                    list1[i] = "0";
+                    fullDays[i] = "0";
                 }
-                for (int j = 0; j < list3.Count; j++)
+                for (int j = 0; j < diffDays.Count; j++)
                 {
-                    if (list3[j].ToString() == "7")
+                    if (diffDays[j].ToString() == "7")
                     {
-                        list3[j] = "0";
+                        diffDays[j] = "0";
                     }
-                    if (list3[j].ToString() == list1[i].ToString())
+                    if (diffDays[j].ToString() == fullDays[i].ToString())
                     {
-                        list3.RemoveAt(j);
+                        diffDays.RemoveAt(j);
                         // The next entry now sits at j, so it is looked at too.
                         j--;
                     }
                 }
             }
 
-            for (int i = 0; i < list2.Count; i++)
+            for (int i = 0; i < incrementDays.Count; i++)
             {
-                if (list2[i].ToString() == "7")
+                if (incrementDays[i].ToString() == "7")
                 {
-                    list2[i] = "0";
+                    incrementDays[i] = "0";
                 }
 
-                for (int j = 0; j < list3.Count; j++)
+                for (int j = 0; j < diffDays.Count; j++)
                 {
-                    if (list3[j].ToString() == list2[i].ToString())
+                    if (diffDays[j].ToString() == incrementDays[i].ToString())
                     {
-                        list3.RemoveAt(j);
+                        diffDays.RemoveAt(j);
                     }
                 }
             }
             // Assigned even when no days were loaded, in which case DiffList is an empty list.
-            detail.DiffList = list3;
+            detail.DiffList = diffDays;
             // Days 0-3 sit on one row at x 20, 95, 170 and 245 with y 12. From day 4, x restarts
             // at 20 and the row moves 35 px down, so day 6 lands at (170, 47). Each label sits 15
             // px right of its box.
             int x = 20; int y = 12;
             for (int i = 0; i < 7; i++)
             {
-                bool flag = true;
-                CheckBox cbo = new CheckBox();
+                bool unlisted = true;
+                CheckBox chk = new CheckBox();
                 Label lbl = new Label();
                 if (i == 0)
                 {
@@ -197,55 +197,55 @@ namespace DALNETOR.UserControlSchedule
 
                 lbl.Name = i.ToString();
                 lbl.Font = new Font("Tahoma", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-                cbo.Text = "";
-                cbo.Name = i.ToString();
+                chk.Text = "";
+                chk.Name = i.ToString();
                 lbl.AutoSize = true;
                 lbl.Cursor = Cursors.Hand;
-                cbo.AutoSize = true;
-                cbo.BackColor = Color.Transparent;
+                chk.AutoSize = true;
+                chk.BackColor = Color.Transparent;
                 lbl.Click += new EventHandler(lbl_Click);
-                cbo.Click += new EventHandler(day_Click);
+                chk.Click += new EventHandler(day_Click);
 
                 // Later loops override earlier ones, so a day found in several lists takes the
                 // style of the last match. A day in no list keeps Tag 0 and an unchecked box.
                 if (backup != "")
                 {
-                    for (int j = 0; j < list1.Count; j++)
+                    for (int j = 0; j < fullDays.Count; j++)
                     {
-                        if (i.ToString() == list1[j].ToString())
+                        if (i.ToString() == fullDays[j].ToString())
                         {
                             lbl.Tag = 1;
                             lbl.BackColor = Color.Gray;
                             lbl.ForeColor = Color.White;
-                            cbo.Checked = true;
-                            flag = false;
+                            chk.Checked = true;
+                            unlisted = false;
                         }
                     }
-                    for (int j = 0; j < list2.Count; j++)
+                    for (int j = 0; j < incrementDays.Count; j++)
                     {
-                        if (i.ToString() == list2[j].ToString())
+                        if (i.ToString() == incrementDays[j].ToString())
                         {
                             lbl.Tag = 0;
                             lbl.BackColor = Color.Transparent;
                             lbl.BorderStyle = BorderStyle.FixedSingle;
                             lbl.ForeColor = Color.Black;
-                            cbo.Checked = true;
-                            flag = false;
+                            chk.Checked = true;
+                            unlisted = false;
                         }
                     }
-                    for (int j = 0; j < list3.Count; j++)
+                    for (int j = 0; j < diffDays.Count; j++)
                     {
-                        if (i.ToString() == list3[j].ToString())
+                        if (i.ToString() == diffDays[j].ToString())
                         {
                             lbl.Tag = 0;
                             lbl.BackColor = Color.LightGray;
                             lbl.ForeColor = Color.Black;
-                            cbo.Checked = true;
-                            flag = false;
+                            chk.Checked = true;
+                            unlisted = false;
                         }
                     }
 
-                    if (flag)
+                    if (unlisted)
                     {
                         lbl.Tag = 0;
                     }
@@ -259,7 +259,7 @@ namespace DALNETOR.UserControlSchedule
                         lbl.Tag = 1;
                         lbl.BackColor = Color.Gray;
                         lbl.ForeColor = Color.White;
-                        cbo.Checked = true;
+                        chk.Checked = true;
                     }
                     else
                     {
@@ -267,12 +267,12 @@ namespace DALNETOR.UserControlSchedule
                         lbl.BackColor = Color.Transparent;
                         lbl.BorderStyle = BorderStyle.FixedSingle;
                         lbl.ForeColor = Color.Black;
-                        cbo.Checked = true;
+                        chk.Checked = true;
                     }
                 }
 
                 // day_Click reaches the label through this Tag.
-                cbo.Tag = lbl;
+                chk.Tag = lbl;
 
                 if (i > 3 && i < 7)
                 {
@@ -280,18 +280,18 @@ namespace DALNETOR.UserControlSchedule
                     {
                         x = 20; y = 12;
                     }
-                    cbo.Location = new Point(x, y + 35);
+                    chk.Location = new Point(x, y + 35);
                     lbl.Location = new Point(x + 15, y + 34);
                 }
                 else
                 {
 
-                    cbo.Location = new Point(x, y);
+                    chk.Location = new Point(x, y);
                     lbl.Location = new Point(x + 15, y - 1);
                 }
                 // The check box is added before its same-named label, and Controls[name] returns
                 // the first match, so handler lookups by day number find the check box.
-                this.pan_CheckBox.Controls.Add(cbo);
+                this.pan_CheckBox.Controls.Add(chk);
                 this.pan_CheckBox.Controls.Add(lbl);
                 x = x + 75;
             }
