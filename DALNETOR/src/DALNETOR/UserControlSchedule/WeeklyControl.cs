@@ -305,8 +305,8 @@ namespace DALNETOR.UserControlSchedule
         /// </summary>
         private void cbo_MonthChose_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ComboBox change = (ComboBox)sender;
-            if (change.SelectedIndex == 1)
+            ComboBox combobox = (ComboBox)sender;
+            if (combobox.SelectedIndex == 1)
             {
                 if (falg == 0)
                 {
@@ -314,7 +314,7 @@ namespace DALNETOR.UserControlSchedule
                     if (CYMessageBox.Show(ReadXmlSource.ReadNodeString((int)ReadXMLFilePathName.callGroupJobsDetailType, "Clone_FullCloning_Msg"),
                    Main.porjTitle, CYMessageBox.CYButtons.ContinueCancel, CYMessageBox.CYIcon.Information) != DialogResult.OK)//全克隆将会删除之前的备份，是否继续
                     {
-                        change.SelectedIndex = 0;
+                        combobox.SelectedIndex = 0;
                         return;
                     }
                     falg = 1;
@@ -322,7 +322,7 @@ namespace DALNETOR.UserControlSchedule
                 Oldlable.BackColor = System.Drawing.Color.Gray;
                 Oldlable.Tag = 1;
             }
-            else if (change.SelectedIndex == 0)
+            else if (combobox.SelectedIndex == 0)
             {
                 Oldlable.BackColor = System.Drawing.Color.Transparent;
                 Oldlable.BorderStyle = BorderStyle.FixedSingle;
@@ -342,53 +342,53 @@ namespace DALNETOR.UserControlSchedule
         /// </summary>
         private void day_Click(object sender, EventArgs e)
         {
-            CheckBox change = (CheckBox)sender;
-            if (change.Checked)
+            CheckBox ck = (CheckBox)sender;
+            if (ck.Checked)
             {
-                Label aa = change.Tag as Label;
-                if (aa.Tag.ToString() == "0")
+                Label lbl = ck.Tag as Label;
+                if (lbl.Tag.ToString() == "0")
                 {
-                    aa.BackColor = Color.Transparent;
-                    aa.BorderStyle = BorderStyle.FixedSingle;
-                    aa.ForeColor = Color.Black;
+                    lbl.BackColor = Color.Transparent;
+                    lbl.BorderStyle = BorderStyle.FixedSingle;
+                    lbl.ForeColor = Color.Black;
                 }
-                else if (aa.Tag.ToString() == "1")
+                else if (lbl.Tag.ToString() == "1")
                 {
-                    aa.BackColor = Color.Gray;
-                    aa.ForeColor = Color.White;
+                    lbl.BackColor = Color.Gray;
+                    lbl.ForeColor = Color.White;
                 }
                 else
                 {
-                    aa.BackColor = Color.LightGray;
-                    aa.ForeColor = Color.White;
+                    lbl.BackColor = Color.LightGray;
+                    lbl.ForeColor = Color.White;
                 }
 
-                aa.Font = new Font("Tahoma", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                aa.ForeColor = Color.Blue;
-                toolTip1.SetToolTip(aa, aa.Text);
-                if (Oldlable.Text != aa.Text)
+                lbl.Font = new Font("Tahoma", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                lbl.ForeColor = Color.Blue;
+                toolTip1.SetToolTip(lbl, lbl.Text);
+                if (Oldlable.Text != lbl.Text)
                 {
                     Oldlable.ForeColor = Color.Black;
                 }
-                Oldlable = (Label)aa;
+                Oldlable = lbl;
             }
             //判断是否是跨多天 
-            bool flag = false; ArrayList list = new ArrayList();
+            bool anyUnchecked = false; ArrayList states = new ArrayList();
             for (int i = 0; i < 7; i++)
             {
-                CheckBox cbo = pan_CheckBox.Controls[i.ToString()] as CheckBox;
-                if (cbo != null)
+                CheckBox chk = pan_CheckBox.Controls[i.ToString()] as CheckBox;
+                if (chk != null)
                 {
-                    list.Add(cbo.Checked.ToString());
+                    states.Add(chk.Checked.ToString());
                 }
             }
 
 
             // Workdays is ticked only when Monday to Friday are checked and both weekend days are
             // not. All days is ticked only when all seven are checked. Any other mix clears both.
-            if (list[0].ToString() == "False" && list[6].ToString() == "False")
+            if (states[0].ToString() == "False" && states[6].ToString() == "False")
             {
-                if (list[1].ToString() == "True" && list[2].ToString() == "True" && list[3].ToString() == "True" && list[4].ToString() == "True" && list[5].ToString() == "True")
+                if (states[1].ToString() == "True" && states[2].ToString() == "True" && states[3].ToString() == "True" && states[4].ToString() == "True" && states[5].ToString() == "True")
                 {
                     this.chb_Workdays.Checked = true;
                     this.chb_AllDays.Checked = false;
@@ -399,29 +399,29 @@ namespace DALNETOR.UserControlSchedule
                     this.chb_AllDays.Checked = false;
                 }
             }
-            else if (list[1].ToString() == "False" || list[2].ToString() == "False" || list[3].ToString() == "False" || list[4].ToString() == "False" || list[5].ToString() == "False")
+            else if (states[1].ToString() == "False" || states[2].ToString() == "False" || states[3].ToString() == "False" || states[4].ToString() == "False" || states[5].ToString() == "False")
             {
                 this.chb_Workdays.Checked = false;
                 this.chb_AllDays.Checked = false;
             }
             else
             {
-                if (list[1].ToString() == "True" && list[2].ToString() == "True" && list[3].ToString() == "True" && list[4].ToString() == "True" && list[5].ToString() == "True" && list[6].ToString() == "True" && list[0].ToString() == "True")
+                if (states[1].ToString() == "True" && states[2].ToString() == "True" && states[3].ToString() == "True" && states[4].ToString() == "True" && states[5].ToString() == "True" && states[6].ToString() == "True" && states[0].ToString() == "True")
                 {
                     this.chb_AllDays.Checked = true;
                     this.chb_Workdays.Checked = false;
                 }
                 else
                 {
-                    for (int i = 0; i < list.Count; i++)
+                    for (int i = 0; i < states.Count; i++)
                     {
-                        if (list[i].ToString() == "False")
+                        if (states[i].ToString() == "False")
                         {
-                            flag = true;
+                            anyUnchecked = true;
                             break;
                         }
                     }
-                    if (flag)
+                    if (anyUnchecked)
                     {
                         this.chb_AllDays.Checked = false;
                         this.chb_Workdays.Checked = false;
@@ -442,8 +442,8 @@ namespace DALNETOR.UserControlSchedule
         /// </summary>
         private void lbl_Click(object sender, EventArgs e)
         {
-            Label change = (Label)sender;
-            if (Oldlable.Text != change.Text)
+            Label label = (Label)sender;
+            if (Oldlable.Text != label.Text)
             {
                 if (Oldlable.Tag.ToString() == "1")
                 {
@@ -457,17 +457,17 @@ namespace DALNETOR.UserControlSchedule
                 }
             }
 
-            change.Font = new Font("Tahoma", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            change.ForeColor = Color.Blue;
-            toolTip1.SetToolTip(change, change.Text);
+            label.Font = new Font("Tahoma", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            label.ForeColor = Color.Blue;
+            toolTip1.SetToolTip(label, label.Text);
             // Reassigned before SelectedIndex is set, so cbo_MonthChose_SelectedIndexChanged
             // styles the clicked label. Setting an unchanged index raises no event.
-            Oldlable = change;
+            Oldlable = label;
             ComboBox cbo = this.Controls["cbo_MonthChose"] as ComboBox;
-            CheckBox cb = pan_CheckBox.Controls[change.Name] as CheckBox;
+            CheckBox cb = pan_CheckBox.Controls[label.Name] as CheckBox;
             // A one-item combo (Backtype "7", full only) has no index 1.
             if (cb.Checked)
-                cbo.SelectedIndex = Math.Min(Int32.Parse(change.Tag.ToString()), cbo.Items.Count - 1);
+                cbo.SelectedIndex = Math.Min(Int32.Parse(label.Tag.ToString()), cbo.Items.Count - 1);
         }
 
         /// <summary>
@@ -485,8 +485,8 @@ namespace DALNETOR.UserControlSchedule
                 // two boxes.
                 for (int i = 0; i < pan_CheckBox.Controls.Count; i++)
                 {
-                    CheckBox cbo = pan_CheckBox.Controls[i.ToString()] as CheckBox;
-                    if (cbo != null) cbo.Checked = true;
+                    CheckBox chk = pan_CheckBox.Controls[i.ToString()] as CheckBox;
+                    if (chk != null) chk.Checked = true;
                 }
                 chb_Workdays.Checked = false;
             }
@@ -495,8 +495,8 @@ namespace DALNETOR.UserControlSchedule
                 // Unchecking leaves chb_Workdays as it is.
                 for (int i = 0; i < pan_CheckBox.Controls.Count; i++)
                 {
-                    CheckBox cbo = pan_CheckBox.Controls[i.ToString()] as CheckBox;
-                    if (cbo != null) cbo.Checked = false;
+                    CheckBox chk = pan_CheckBox.Controls[i.ToString()] as CheckBox;
+                    if (chk != null) chk.Checked = false;
                 }
             }
         }
@@ -513,20 +513,20 @@ namespace DALNETOR.UserControlSchedule
             {
                 for (int i = 0; i < pan_CheckBox.Controls.Count; i++)
                 {
-                    CheckBox cbo = pan_CheckBox.Controls[i.ToString()] as CheckBox;
-                    if (cbo != null)
+                    CheckBox chk = pan_CheckBox.Controls[i.ToString()] as CheckBox;
+                    if (chk != null)
                     {
-                        if (cbo.Name == "6")
+                        if (chk.Name == "6")
                         {
-                            cbo.Checked = false;
+                            chk.Checked = false;
                         }
-                        else if (cbo.Name == "0")
+                        else if (chk.Name == "0")
                         {
-                            cbo.Checked = false;
+                            chk.Checked = false;
                         }
                         else
                         {
-                            cbo.Checked = true;
+                            chk.Checked = true;
                         }
                     }
                 }
@@ -536,8 +536,8 @@ namespace DALNETOR.UserControlSchedule
             {
                 for (int i = 0; i < pan_CheckBox.Controls.Count; i++)
                 {
-                    CheckBox cbo = pan_CheckBox.Controls[i.ToString()] as CheckBox;
-                    if (cbo != null) cbo.Checked = false;
+                    CheckBox chk = pan_CheckBox.Controls[i.ToString()] as CheckBox;
+                    if (chk != null) chk.Checked = false;
                 }
             }
         }
