@@ -105,13 +105,13 @@ namespace DALNETOR.UserControlSchedule
             // These locals hide the public fields of the same names; the fields are not touched
             // here.
             ArrayList fullDay,incrementday,strTemp;
-            string str = "";
+            string backup = "";
             if ((detail.Type) == "4")
             {
                 fullDay = new ArrayList((detail.Fullday).Split('|'));
                 incrementday = new ArrayList((detail.Incrementday).Split('|'));
                 strTemp = new ArrayList((detail.Backupday).Split('|'));
-                str = detail.Backupday;
+                backup = detail.Backupday;
             }
             else
             {
@@ -150,7 +150,7 @@ namespace DALNETOR.UserControlSchedule
             int Days = DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month);
             for (int i = 0; i < Days; i++)
             {
-                bool flage = true;
+                bool unlisted = true;
                 CheckBox ck = new CheckBox();
                 Label lbl = new Label();
                 lbl.Text = (i + 1).ToString();
@@ -168,9 +168,9 @@ namespace DALNETOR.UserControlSchedule
                 ck.BackColor = Color.Transparent;
                 lbl.Click += new EventHandler(this.lbl_Click);
                 ck.Click += new EventHandler(day_CheckedChanged);
-                // str is non-empty only for a saved type "4" schedule; otherwise every day takes
+                // backup is non-empty only for a saved type "4" schedule; otherwise every day takes
                 // the default layout below.
-                if (str != "")
+                if (backup != "")
                 {
                     for (int j = 0; j < fullDay.Count; j++)
                     {
@@ -180,7 +180,7 @@ namespace DALNETOR.UserControlSchedule
                             lbl.BackColor = Color.Gray;
                             lbl.ForeColor = Color.White;
                             ck.Checked = true;
-                            flage = false;
+                            unlisted = false;
                         }
                     }
                     // Runs after the full-day pass, so a day listed in both ends up styled and
@@ -194,7 +194,7 @@ namespace DALNETOR.UserControlSchedule
                             lbl.BorderStyle = BorderStyle.FixedSingle;
                             lbl.ForeColor = Color.Black;
                             ck.Checked = true;
-                            flage = false;
+                            unlisted = false;
                         }
                     }
                     for (int j = 0; j < strTemp.Count; j++)
@@ -205,11 +205,11 @@ namespace DALNETOR.UserControlSchedule
                             lbl.BackColor = Color.LightGray;
                             lbl.ForeColor = Color.Black;
                             ck.Checked = true;
-                            flage = false;
+                            unlisted = false;
                         }
                     }
                     // A day in none of the lists keeps an unchecked box and is tagged incremental.
-                    if (flage)
+                    if (unlisted)
                     {
                         lbl.Tag = 0;
                     }
