@@ -106,11 +106,11 @@ namespace DALNETOR.UserControlSchedule
             // here.
             ArrayList fullDay,incrementday,strTemp;
             string backup = "";
-            if ((detail.Type) == "4")
+            if (detail.Type == "4")
             {
-                fullDay = new ArrayList((detail.Fullday).Split('|'));
-                incrementday = new ArrayList((detail.Incrementday).Split('|'));
-                strTemp = new ArrayList((detail.Backupday).Split('|'));
+                fullDay = new ArrayList(detail.Fullday.Split('|'));
+                incrementday = new ArrayList(detail.Incrementday.Split('|'));
+                strTemp = new ArrayList(detail.Backupday.Split('|'));
                 backup = detail.Backupday;
             }
             else
@@ -174,7 +174,7 @@ namespace DALNETOR.UserControlSchedule
                 {
                     for (int j = 0; j < fullDay.Count; j++)
                     {
-                        if (((i + 1).ToString()) == fullDay[j].ToString())
+                        if ((i + 1).ToString() == fullDay[j].ToString())
                         {
                             lbl.Tag = 1;
                             lbl.BackColor = Color.Gray;
@@ -187,7 +187,7 @@ namespace DALNETOR.UserControlSchedule
                     // tagged as incremental.
                     for (int j = 0; j < incrementday.Count; j++)
                     {
-                        if (((i + 1).ToString()) == incrementday[j].ToString())
+                        if ((i + 1).ToString() == incrementday[j].ToString())
                         {
                             lbl.Tag = 0;
                             lbl.BackColor = Color.Transparent;
@@ -199,7 +199,7 @@ namespace DALNETOR.UserControlSchedule
                     }
                     for (int j = 0; j < strTemp.Count; j++)
                     {
-                        if (((i + 1).ToString()) == strTemp[j].ToString())
+                        if ((i + 1).ToString() == strTemp[j].ToString())
                         {
                             lbl.Tag = 0;
                             lbl.BackColor = Color.LightGray;
