@@ -391,7 +391,7 @@ namespace DALNETOR.MessageForm
                     this.grb_Rules.Enabled = false;
                     //1：使用循环覆盖策略
                     //没有设置
-                    if ((detail.Keep_backup == "0" & detail.Max_backup == "0" & detail.Use_day == "0"))
+                    if (detail.Keep_backup == "0" & detail.Max_backup == "0" & detail.Use_day == "0")
                     {
                         this.comboBox4.Text = "30";
                         this.comboBox2.Text = "30";
