@@ -346,22 +346,22 @@ namespace WindowsFormsApplication1
                         splitter.MinExtra = 0;
                         splitter.SplitterMoved += new SplitterEventHandler(splitter_SplitterMoved);
 
-                        PictureBox pictureBox1 = new PictureBox();
-                        pictureBox1.BackgroundImage = System.Drawing.Image.FromFile(DALNETOR.Program.m_DMexePath + "Image\\imageMain\\green_light_status.png"); //绿色箭头
+                        PictureBox arrow = new PictureBox();
+                        arrow.BackgroundImage = System.Drawing.Image.FromFile(DALNETOR.Program.m_DMexePath + "Image\\imageMain\\green_light_status.png"); //绿色箭头
 
-                        pictureBox1.Dock = DockStyle.Left;
+                        arrow.Dock = DockStyle.Left;
 
-                        pictureBox1.Location = new System.Drawing.Point(0, 0);
-                        pictureBox1.Name = "pictureBox1" + j.ToString();
-                        pictureBox1.Size = new System.Drawing.Size(10, 70);
-                        pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-                        pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+                        arrow.Location = new System.Drawing.Point(0, 0);
+                        arrow.Name = "pictureBox1" + j.ToString();
+                        arrow.Size = new System.Drawing.Size(10, 70);
+                        arrow.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+                        arrow.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 
 
                         // Added in this order for each volume: arrow, splitter, then volume block.
                         // Changing the order changes which of the left-docked controls the
                         // splitter resizes.
-                        panel1.Controls.Add(pictureBox1);
+                        panel1.Controls.Add(arrow);
                         panel1.Controls.Add(splitter);
                         panel1.Controls.Add(panelVolume);
 
@@ -384,8 +384,8 @@ namespace WindowsFormsApplication1
                         #region 逻辑盘
 
                         //使用率
-                        double progresssizeFree = 0;
-                        progresssizeFree = sizeVolume((LocalVolumeList[j] as VolumeDetail).DataSize);
+                        double usedSize = 0;
+                        usedSize = sizeVolume((LocalVolumeList[j] as VolumeDetail).DataSize);
                         PanelText.Controls.Add(progressBar);
 
                         Label volumeName = new Label();
@@ -407,13 +407,13 @@ namespace WindowsFormsApplication1
                         // This volume's share of the summed source volume sizes, scaled to the
                         // size of the disk shown. With a 1000GB disk and source volumes of 100GB
                         // and 300GB, the first share is 0.25 and it is shown as "250.00GB".
-                        double prosizeperbuild = sizeVolume((LocalVolumeList[j] as VolumeDetail).TotalSize) / Convert.ToDouble(sumSizeVolume);
+                        double sizeShare = sizeVolume((LocalVolumeList[j] as VolumeDetail).TotalSize) / Convert.ToDouble(sumSizeVolume);
 
-                        volumeNameSize.Text = (Convert.ToDouble(diskSize) * prosizeperbuild).ToString("f2") + "GB";
+                        volumeNameSize.Text = (Convert.ToDouble(diskSize) * sizeShare).ToString("f2") + "GB";
                         // Percentage of the scaled size that is in use, rounded to a whole number.
                         // The ProgressBar accepts only 0 to 100, so used data larger than the
                         // scaled size shows as full.
-                        progressBar.Value = Math.Min(100, int.Parse(((progresssizeFree / (diskSize * prosizeperbuild)) * 100).ToString("f0")));
+                        progressBar.Value = Math.Min(100, int.Parse(((usedSize / (diskSize * sizeShare)) * 100).ToString("f0")));
 
                         volumeNameSize.TextAlign = ((ContentAlignment)(ContentAlignment.BottomLeft));
 
@@ -423,7 +423,7 @@ namespace WindowsFormsApplication1
                         splitter.Tag = volumeNameSize;
                         PanelText.Tag = volumeNameSize.Text;
                         // Keeps the used size in gigabytes with the block.
-                        panelVolume.Tag = progresssizeFree;
+                        panelVolume.Tag = usedSize;
                         PanelText.Controls.Add(volumeNameSize);
                         #endregion
 
@@ -436,7 +436,7 @@ namespace WindowsFormsApplication1
             else
             #region Dest
             {
-                int xuehao = 0;
+                int volumeNumber = 0;
 
                 if (xmlRoot.SelectSingleNode("Disk").SelectSingleNode("IsGPT").InnerText != "0")
                 {
@@ -482,39 +482,39 @@ namespace WindowsFormsApplication1
 
                 for (int j = 0; j < SouceList.Count; j++)
                 {
-                    xuehao++;
+                    volumeNumber++;
 
-                    double progresssizeFree = 0; //VOLUME中使用的容量
-                    double labelsize = sizeVolume((SouceList[j] as VolumeDetail).TotalSize);//每个VOLUME的容量
+                    double usedSize = 0; //VOLUME中使用的容量
+                    double volumeSize = sizeVolume((SouceList[j] as VolumeDetail).TotalSize);//每个VOLUME的容量
                     // A DataSize of "0" leaves the used size at 0, which is then raised to 1
                     // below.
                     if ((SouceList[j] as VolumeDetail).DataSize != "0")
                     {
-                        progresssizeFree = sizeVolume((SouceList[j] as VolumeDetail).DataSize);//已经被使用的容量
+                        usedSize = sizeVolume((SouceList[j] as VolumeDetail).DataSize);//已经被使用的容量
                     }
                     // Both values are raised to at least 1GB, so the division below never uses
                     // zero. This also means a volume smaller than 1GB shows its usage against 1GB.
-                    if (labelsize < 1)
+                    if (volumeSize < 1)
                     {
-                        labelsize = 1;
+                        volumeSize = 1;
                     }
-                    if (progresssizeFree < 1)
+                    if (usedSize < 1)
                     {
-                        progresssizeFree = 1;
+                        usedSize = 1;
                     }
 
                     #region 逻辑盘
 
                     GroupBox panelVolume = new GroupBox();
                     panelVolume.Dock = DockStyle.Left;
-                    panelVolume.Name = "panelVolume" + xuehao.ToString();
+                    panelVolume.Name = "panelVolume" + volumeNumber.ToString();
 
                     panel1.Controls.Add(panelVolume);
 
                     Panel PanelText = new Panel();
                     PanelText.BackColor = Color.LightCyan;
                     PanelText.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
-                    PanelText.Name = "PanelText" + xuehao.ToString();
+                    PanelText.Name = "PanelText" + volumeNumber.ToString();
                     PanelText.Location = new Point(3, 10);
                     panelVolume.Controls.Add(PanelText);
 
@@ -524,7 +524,7 @@ namespace WindowsFormsApplication1
 
                     progressBar.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
                     progressBar.Location = new Point(2, 4);
-                    progressBar.Name = "progressBar" + xuehao.ToString();
+                    progressBar.Name = "progressBar" + volumeNumber.ToString();
 
                     // Destination volumes share the panel width equally, with no slice kept for
                     // unallocated space.
@@ -544,14 +544,14 @@ namespace WindowsFormsApplication1
                     progressBar.Size = new Size(PanelText.Width - 4, 10);
 
                     //使用率
-                    progressBar.Value = int.Parse((progresssizeFree / labelsize * 100).ToString("f0"));
+                    progressBar.Value = int.Parse((usedSize / volumeSize * 100).ToString("f0"));
                     PanelText.Controls.Add(progressBar);
 
                     Label volumeName = new Label();
                     volumeName.BackColor = Color.Transparent;
                     volumeName.Font = new System.Drawing.Font("Arial", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     volumeName.Location = new System.Drawing.Point(2, 23);
-                    volumeName.Name = "volumeName" + xuehao.ToString();
+                    volumeName.Name = "volumeName" + volumeNumber.ToString();
                     volumeName.Size = new Size(PanelText.Width - 4, 13);
                     if ((SouceList[j] as VolumeDetail).Letter != "0")
                     {
@@ -574,7 +574,7 @@ namespace WindowsFormsApplication1
                     VolumeNameSize.BackColor = Color.Transparent;
                     VolumeNameSize.Font = new System.Drawing.Font("Arial", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     VolumeNameSize.Location = new System.Drawing.Point(2, 38);
-                    VolumeNameSize.Name = "volumeNameSize" + xuehao.ToString();
+                    VolumeNameSize.Name = "volumeNameSize" + volumeNumber.ToString();
                     VolumeNameSize.Size = new Size(PanelText.Width - 4, 13);
                     VolumeNameSize.Text = (SouceList[j] as VolumeDetail).TotalSize;
                     toolTip1.SetToolTip(PanelText, (SouceList[j] as VolumeDetail).Label + "[" + (SouceList[j] as VolumeDetail).FsType + "]" + "   " + VolumeNameSize.Text);
@@ -593,28 +593,28 @@ namespace WindowsFormsApplication1
         /// </summary>
         public double sizeVolume(string Size)
         {
-            double sizeVolume = 0;
+            double gigabytes = 0;
 
             if (Size.ToString().EndsWith("MB"))
             {
-                string str = Size.Substring(0, Size.Length - 2).Trim();
-                sizeVolume += double.Parse(str, Main.culture) / 1024;
+                string number = Size.Substring(0, Size.Length - 2).Trim();
+                gigabytes += double.Parse(number, Main.culture) / 1024;
             }
             else if (Size.ToString().EndsWith("GB"))
             {
-                string str = Size.Substring(0, Size.Length - 2).Trim();
-                sizeVolume += double.Parse(str, Main.culture);
+                string number = Size.Substring(0, Size.Length - 2).Trim();
+                gigabytes += double.Parse(number, Main.culture);
             }
             else if (Size.ToString().EndsWith("TB"))
             {
-                string str = Size.Substring(0, Size.Length - 2).Trim();
-                sizeVolume += double.Parse(str, Main.culture) * 1024;
+                string number = Size.Substring(0, Size.Length - 2).Trim();
+                gigabytes += double.Parse(number, Main.culture) * 1024;
             }
             else
             {
-                sizeVolume = 0;
+                gigabytes = 0;
             }
-            return sizeVolume;
+            return gigabytes;
         }
 
         /// <summary>
