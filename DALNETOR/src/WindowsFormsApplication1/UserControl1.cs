@@ -283,7 +283,7 @@ namespace WindowsFormsApplication1
                         Panel PanelText = new Panel();
 
                         PanelText.BackColor = Color.LightCyan;
-                        PanelText.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+                        PanelText.Anchor = AnchorStyles.Left | AnchorStyles.Right;
                         PanelText.Size = new System.Drawing.Size(panelVolume.Width - 20, panelVolume.Height - 11);
                         PanelText.Name = "PanelText" + j.ToString();
                         PanelText.Location = new Point(20, 10);
@@ -293,7 +293,7 @@ namespace WindowsFormsApplication1
                         progressBar.BackgroundImage = System.Drawing.Image.FromFile(DALNETOR.Program.m_DMexePath + "Image\\imageMain\\Volume_FreeSpace_Bg2.png");
 
                         progressBar.Location = new Point(0, 4);
-                        progressBar.Anchor = ((AnchorStyles)((AnchorStyles.Right)));
+                        progressBar.Anchor = AnchorStyles.Right;
                         progressBar.Enabled = false;
                         progressBar.Name = "progressBar" + j.ToString();
                         progressBar.Size = new Size(PanelText.Width, 10);
@@ -303,25 +303,25 @@ namespace WindowsFormsApplication1
                         volumeName.BackColor = Color.Transparent;
                         volumeName.Font = new System.Drawing.Font("Arial", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                         volumeName.Location = new System.Drawing.Point(0, 23);
-                        volumeName.Anchor = ((AnchorStyles)((AnchorStyles.Right)));
+                        volumeName.Anchor = AnchorStyles.Right;
                         volumeName.Name = "volumeName" + j.ToString();
                         volumeName.Size = new Size(PanelText.Width, 13);
                         volumeName.Text = "Unallocated";
-                        volumeName.TextAlign = ((ContentAlignment)(ContentAlignment.BottomRight));
+                        volumeName.TextAlign = ContentAlignment.BottomRight;
                         PanelText.Controls.Add(volumeName);
 
                         volumeNameSize.BackColor = Color.Transparent;
                         volumeNameSize.Font = new System.Drawing.Font("Arial", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                         volumeNameSize.Location = new System.Drawing.Point(0, 38);
                         volumeNameSize.Name = "volumeNameSize" + j.ToString();
-                        volumeNameSize.Anchor = ((AnchorStyles)((AnchorStyles.Right)));
+                        volumeNameSize.Anchor = AnchorStyles.Right;
                         volumeNameSize.Size = new Size(PanelText.Width, 13);
 
                         // The unallocated space is the disk total minus the summed source volume
                         // sizes. With 1000GB and 400GB this gives "600.00GB". Math.Abs keeps the
                         // figure positive when the volumes add up to more than the disk.
                         volumeNameSize.Text = Math.Abs(sizeVolume(lbl_Disk_TotSize.Text) - sizeVolume(sumSizeVolume + "GB")).ToString("f2") + "GB"; //磁盘大小减去物理源 分区大小
-                        volumeNameSize.TextAlign = ((ContentAlignment)(ContentAlignment.BottomRight));
+                        volumeNameSize.TextAlign = ContentAlignment.BottomRight;
                         PanelText.Controls.Add(volumeNameSize);
 
                     }
@@ -367,7 +367,7 @@ namespace WindowsFormsApplication1
 
                         Panel PanelText = new Panel();
                         PanelText.BackColor = Color.LightCyan;
-                        PanelText.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+                        PanelText.Anchor = AnchorStyles.Left | AnchorStyles.Right;
                         PanelText.Size = new Size(panelVolume.Width - 5, panelVolume.Height - 11);
                         PanelText.Name = "PanelText" + j.ToString();
                         PanelText.Location = new Point(3, 10);
@@ -377,7 +377,7 @@ namespace WindowsFormsApplication1
                         ProgressBar progressBar = new ProgressBar();
 
                         progressBar.Size = new Size(PanelText.Width - 4, 10);
-                        progressBar.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+                        progressBar.Anchor = AnchorStyles.Left | AnchorStyles.Right;
                         progressBar.Location = new Point(2, 4);
                         progressBar.Name = "progressBar" + j.ToString();
 
@@ -395,7 +395,7 @@ namespace WindowsFormsApplication1
                         volumeName.Name = "volumeName" + j.ToString();
                         volumeName.Size = new Size(PanelText.Width - 4, 13);
                         volumeName.Text = (LocalVolumeList[j] as VolumeDetail).Letter + ":[" + (LocalVolumeList[j] as VolumeDetail).FsType + "]";
-                        volumeName.TextAlign = ((ContentAlignment)(ContentAlignment.BottomLeft));
+                        volumeName.TextAlign = ContentAlignment.BottomLeft;
                         PanelText.Controls.Add(volumeName);
 
                         Label volumeNameSize = new Label();
@@ -407,15 +407,15 @@ namespace WindowsFormsApplication1
                         // This volume's share of the summed source volume sizes, scaled to the
                         // size of the disk shown. With a 1000GB disk and source volumes of 100GB
                         // and 300GB, the first share is 0.25 and it is shown as "250.00GB".
-                        double sizeShare = sizeVolume((LocalVolumeList[j] as VolumeDetail).TotalSize) / Convert.ToDouble(sumSizeVolume);
+                        double sizeShare = sizeVolume((LocalVolumeList[j] as VolumeDetail).TotalSize) / sumSizeVolume;
 
-                        volumeNameSize.Text = (Convert.ToDouble(diskSize) * sizeShare).ToString("f2") + "GB";
+                        volumeNameSize.Text = (diskSize * sizeShare).ToString("f2") + "GB";
                         // Percentage of the scaled size that is in use, rounded to a whole number.
                         // The ProgressBar accepts only 0 to 100, so used data larger than the
                         // scaled size shows as full.
                         progressBar.Value = Math.Min(100, int.Parse(((usedSize / (diskSize * sizeShare)) * 100).ToString("f0")));
 
-                        volumeNameSize.TextAlign = ((ContentAlignment)(ContentAlignment.BottomLeft));
+                        volumeNameSize.TextAlign = ContentAlignment.BottomLeft;
 
                         // The splitter handler reads these Tags. splitter.Tag is the label to
                         // rewrite, and PanelText.Tag keeps the original size text that is scaled
@@ -513,7 +513,7 @@ namespace WindowsFormsApplication1
 
                     Panel PanelText = new Panel();
                     PanelText.BackColor = Color.LightCyan;
-                    PanelText.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+                    PanelText.Anchor = AnchorStyles.Left | AnchorStyles.Right;
                     PanelText.Name = "PanelText" + volumeNumber.ToString();
                     PanelText.Location = new Point(3, 10);
                     panelVolume.Controls.Add(PanelText);
@@ -522,7 +522,7 @@ namespace WindowsFormsApplication1
 
                     ProgressBar progressBar = new ProgressBar();
 
-                    progressBar.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+                    progressBar.Anchor = AnchorStyles.Left | AnchorStyles.Right;
                     progressBar.Location = new Point(2, 4);
                     progressBar.Name = "progressBar" + volumeNumber.ToString();
 
@@ -567,7 +567,7 @@ namespace WindowsFormsApplication1
                             volumeName.Text = (SouceList[j] as VolumeDetail).Label;
                         }
                     }
-                    volumeName.TextAlign = ((ContentAlignment)(ContentAlignment.BottomLeft));
+                    volumeName.TextAlign = ContentAlignment.BottomLeft;
                     PanelText.Controls.Add(volumeName);
 
                     Label VolumeNameSize = new Label();
@@ -578,7 +578,7 @@ namespace WindowsFormsApplication1
                     VolumeNameSize.Size = new Size(PanelText.Width - 4, 13);
                     VolumeNameSize.Text = (SouceList[j] as VolumeDetail).TotalSize;
                     toolTip1.SetToolTip(PanelText, (SouceList[j] as VolumeDetail).Label + "[" + (SouceList[j] as VolumeDetail).FsType + "]" + "   " + VolumeNameSize.Text);
-                    VolumeNameSize.TextAlign = ((ContentAlignment)(ContentAlignment.BottomLeft));
+                    VolumeNameSize.TextAlign = ContentAlignment.BottomLeft;
                     PanelText.Controls.Add(VolumeNameSize);
                     #endregion
                 }
@@ -595,17 +595,17 @@ namespace WindowsFormsApplication1
         {
             double gigabytes = 0;
 
-            if (Size.ToString().EndsWith("MB"))
+            if (Size.EndsWith("MB"))
             {
                 string number = Size.Substring(0, Size.Length - 2).Trim();
                 gigabytes += double.Parse(number, Main.culture) / 1024;
             }
-            else if (Size.ToString().EndsWith("GB"))
+            else if (Size.EndsWith("GB"))
             {
                 string number = Size.Substring(0, Size.Length - 2).Trim();
                 gigabytes += double.Parse(number, Main.culture);
             }
-            else if (Size.ToString().EndsWith("TB"))
+            else if (Size.EndsWith("TB"))
             {
                 string number = Size.Substring(0, Size.Length - 2).Trim();
                 gigabytes += double.Parse(number, Main.culture) * 1024;
@@ -623,9 +623,9 @@ namespace WindowsFormsApplication1
         public void splitter_SplitterMoved(object sender, SplitterEventArgs e)
         {
             Splitter split = (Splitter)sender;
-            Label label = (split.Tag as Label);
+            Label label = split.Tag as Label;
 
-            (split.Tag as Label).Text = (sizeVolume(label.Parent.Tag.ToString()) * label.Parent.Width / DestPanlwith).ToString("f2") + "GB";
+            label.Text = (sizeVolume(label.Parent.Tag.ToString()) * label.Parent.Width / DestPanlwith).ToString("f2") + "GB";
             // Runs only after the label has been updated, so the new text is already in place.
             RescoureDstDiskSize.destSp();
 
