@@ -189,7 +189,6 @@ namespace WindowsFormsApplication1
                 if (err_Volume_Info != "")
                 {
                     CYMessageBox.Show(err_Volume_Info, DALNETOR.Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
-                    return;
                 }
                 return;
             }
