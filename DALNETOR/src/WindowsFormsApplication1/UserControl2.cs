@@ -65,10 +65,10 @@ namespace WindowsFormsApplication1
             toolTip1.SetToolTip(txt_NewSize, ReadXmlSource.ReadNodeString(1, "Resize_NewSizeTip"));//new size tip
             this.Btn_Save.Text = ReadXmlSource.ReadNodeString(1, "SyncClone_Title_Node2");
             XmlDocument doc = new XmlDocument();
-            doc.LoadXml(this.xmlString); XmlNode disk_node = doc.DocumentElement;
+            doc.LoadXml(this.xmlString); XmlNode root = doc.DocumentElement;
             // On an error reply no volumes are drawn. The message appears only when the error code
             // maps to text.
-            if (disk_node.SelectSingleNode("err").InnerText != "0")
+            if (root.SelectSingleNode("err").InnerText != "0")
             {
                 string errorInfoCode = ErrorInfoRes.ErrorrInfoCode(this.xmlString);
                 if (errorInfoCode != "")
@@ -79,20 +79,20 @@ namespace WindowsFormsApplication1
             }
             else
             {
-                lbl_Disk_Name.Text = string.Format(ReadXmlSource.ReadNodeString(1, "Clone_Destination_Name"), disk_node.SelectSingleNode("Disk").SelectSingleNode("Desc").InnerText);
+                lbl_Disk_Name.Text = string.Format(ReadXmlSource.ReadNodeString(1, "Clone_Destination_Name"), root.SelectSingleNode("Disk").SelectSingleNode("Desc").InnerText);
                 lbl_Disk_Name.ForeColor = System.Drawing.Color.Red;
                 if (source == 0)
                 {
                     int i = 0;
-                    if (disk_node.SelectSingleNode("Disk").SelectSingleNode("IsGPT").InnerText != "0")
+                    if (root.SelectSingleNode("Disk").SelectSingleNode("IsGPT").InnerText != "0")
                     {
                         lbl_diskType.Text = ReadXmlSource.ReadNodeString(1, "Clone_Disk_Type_GPT");
                     }
-                    else if (disk_node.SelectSingleNode("Disk").SelectSingleNode("IsDyn").InnerText != "0")
+                    else if (root.SelectSingleNode("Disk").SelectSingleNode("IsDyn").InnerText != "0")
                     {
                         lbl_diskType.Text = ReadXmlSource.ReadNodeString(1, "Clone_Disk_Type_DYN");
                     }
-                    else if (disk_node.SelectSingleNode("Disk").SelectSingleNode("IsUsb").InnerText != "0")
+                    else if (root.SelectSingleNode("Disk").SelectSingleNode("IsUsb").InnerText != "0")
                     {
                         lbl_diskType.Text = ReadXmlSource.ReadNodeString(1, "Clone_Disk_Type_USB");
                     }
@@ -100,7 +100,7 @@ namespace WindowsFormsApplication1
                     {
                         lbl_diskType.Text = ReadXmlSource.ReadNodeString(1, "Clone_Disk_Type_Batic");
                     }
-                    lbl_Disk_TotSize.Text = disk_node.SelectSingleNode("Disk").SelectSingleNode("TotalSize").InnerText;
+                    lbl_Disk_TotSize.Text = root.SelectSingleNode("Disk").SelectSingleNode("TotalSize").InnerText;
 
 
 
@@ -109,12 +109,12 @@ namespace WindowsFormsApplication1
                     XmlNode sourceNode = sourceDoc.DocumentElement;
                     ArrayList sourceArrayList = new ArrayList();
                     double sourceTotalSize = 0;
-                    double DestvolumeName = 0;
+                    double destDiskSize = 0;
                    
 
                     //获取目标大小
 
-                    DestvolumeName = sizeVolume(disk_node.SelectSingleNode("Disk").SelectSingleNode("TotalSize").InnerText);
+                    destDiskSize = sizeVolume(root.SelectSingleNode("Disk").SelectSingleNode("TotalSize").InnerText);
 
                     // Only the source volumes are laid out. Their sizes are summed in GB to form
                     // the ratio used for each destination size.
@@ -136,7 +136,7 @@ namespace WindowsFormsApplication1
                         sourceArrayList.Add(volumeDetail);
                     }
 
-                    foreach (XmlNode xmlNodeVolume in disk_node.SelectSingleNode("Disk").SelectNodes("Volume"))
+                    foreach (XmlNode xmlNodeVolume in root.SelectSingleNode("Disk").SelectNodes("Volume"))
                     {
                         VolumeDetail volumeDetail = new VolumeDetail();
                         volumeDetail.Letter = xmlNodeVolume.SelectSingleNode("Letter").InnerText;
@@ -151,16 +151,16 @@ namespace WindowsFormsApplication1
                         volumeDetail.DataSize = xmlNodeVolume.SelectSingleNode("DataSize").InnerText;
                         this.SouceList.Add(volumeDetail);
                     }
-                    this.lbl_Disk_TotSize.Text = disk_node.SelectSingleNode("Disk").SelectSingleNode("TotalSize").InnerText;
-                    if (disk_node.SelectSingleNode("Disk").SelectSingleNode("IsGPT").InnerText != "0")
+                    this.lbl_Disk_TotSize.Text = root.SelectSingleNode("Disk").SelectSingleNode("TotalSize").InnerText;
+                    if (root.SelectSingleNode("Disk").SelectSingleNode("IsGPT").InnerText != "0")
                     {
                         lbl_diskType.Text = ReadXmlSource.ReadNodeString(1, "Clone_Disk_Type_GPT");
                     }
-                    else if (disk_node.SelectSingleNode("Disk").SelectSingleNode("IsDyn").InnerText != "0")
+                    else if (root.SelectSingleNode("Disk").SelectSingleNode("IsDyn").InnerText != "0")
                     {
                         lbl_diskType.Text = ReadXmlSource.ReadNodeString(1, "Clone_Disk_Type_DYN");
                     }
-                    else if (disk_node.SelectSingleNode("Disk").SelectSingleNode("IsUsb").InnerText != "0")
+                    else if (root.SelectSingleNode("Disk").SelectSingleNode("IsUsb").InnerText != "0")
                     {
                         lbl_diskType.Text = ReadXmlSource.ReadNodeString(1, "Clone_Disk_Type_USB");
                     }
@@ -175,11 +175,11 @@ namespace WindowsFormsApplication1
                     for (int j = 0; j < sourceArrayList.Count; j++)
                     {
                         i++;
-                        double dataName = 0;
+                        double usedSize = 0;
                         double volumeSize = sizeVolume((sourceArrayList[j] as VolumeDetail).TotalSize);
                         if ((sourceArrayList[j] as VolumeDetail).DataSize != "0")
                         {
-                             dataName =sizeVolume((sourceArrayList[j] as VolumeDetail).DataSize);
+                             usedSize =sizeVolume((sourceArrayList[j] as VolumeDetail).DataSize);
 
                         }
 
@@ -188,9 +188,9 @@ namespace WindowsFormsApplication1
                         {
                             volumeSize = 1;
                         }
-                        if (dataName < 1)
+                        if (usedSize < 1)
                         {
-                            dataName = 1;
+                            usedSize = 1;
                         }
                         GroupBox panelVolume = new GroupBox();
                         panelVolume.Dock = DockStyle.Left;
@@ -226,7 +226,7 @@ namespace WindowsFormsApplication1
                             // used of 80 GB gives 25. Both values were raised to at least 1 above,
                             // so a volume under 1 GB divides 1 by 1 and a volume whose DataSize is
                             // "0" still shows a sliver.
-                            progressBar.Value = int.Parse((dataName / volumeSize * 100).ToString("f0"));
+                            progressBar.Value = int.Parse((usedSize / volumeSize * 100).ToString("f0"));
                             panelText.Controls.Add(progressBar);
                             Label volumeName = new Label();
                             volumeName.BackColor = System.Drawing.Color.Transparent;
@@ -254,7 +254,7 @@ namespace WindowsFormsApplication1
                             volumeNameSize.Location = new System.Drawing.Point(2, 38);
                             volumeNameSize.Name = "volumeNameSize" + i;
                             //计算比例
-                            double num2 = sizeVolume((sourceArrayList[j] as VolumeDetail).TotalSize) / Convert.ToDouble(sourceTotalSize.ToString("f2"));
+                            double sizeShare = sizeVolume((sourceArrayList[j] as VolumeDetail).TotalSize) / Convert.ToDouble(sourceTotalSize.ToString("f2"));
 
                             // Disabled volumes keep their source size text. The others get the
                             // scaled destination size. Whichever text is chosen also replaces the
@@ -266,7 +266,7 @@ namespace WindowsFormsApplication1
                             }
                             else
                             {
-                                volumeNameSize.Text = (Convert.ToDouble(DestvolumeName) * num2).ToString("f2") + "GB";
+                                volumeNameSize.Text = (Convert.ToDouble(destDiskSize) * sizeShare).ToString("f2") + "GB";
                             }
 
                             (sourceArrayList[j] as VolumeDetail).TotalSize = volumeNameSize.Text;
@@ -291,7 +291,7 @@ namespace WindowsFormsApplication1
                             volumeDetailArrayList.Add(sourceArrayList[j]);//0
                             volumeDetailArrayList.Add(volumeNameSize);//1
                             volumeDetailArrayList.Add(panelVolume);//2
-                            volumeDetailArrayList.Add(sizeVolume(disk_node.SelectSingleNode("Disk").SelectSingleNode("TotalSize").InnerText));//3
+                            volumeDetailArrayList.Add(sizeVolume(root.SelectSingleNode("Disk").SelectSingleNode("TotalSize").InnerText));//3
                             panelVolume.Tag = volumeDetailArrayList;
                             panelText.Tag = volumeDetailArrayList;
                             progressBar.Tag = volumeDetailArrayList;
@@ -314,24 +314,24 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void volumeNameSize_Click(object sender, EventArgs e)
         {
-            Label l = (Label)sender;
-            getVolumeDetail(l.Tag as ArrayList);
+            Label label = (Label)sender;
+            getVolumeDetail(label.Tag as ArrayList);
         }
         /// <summary>
         /// label
         /// </summary>
         private void volumeName_Click(object sender, EventArgs e)
         {
-            Label l = (Label)sender;
-            getVolumeDetail(l.Tag as ArrayList);
+            Label label = (Label)sender;
+            getVolumeDetail(label.Tag as ArrayList);
         }
         /// <summary>
         /// progressBar
         /// </summary>
         private void progressBar_Click(object sender, EventArgs e)
         {
-            ProgressBar p = (ProgressBar)sender;
-            getVolumeDetail(p.Tag as ArrayList);
+            ProgressBar progressBar = (ProgressBar)sender;
+            getVolumeDetail(progressBar.Tag as ArrayList);
         }
 
         /// <summary>
@@ -339,8 +339,8 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void PanelText_Click(object sender, EventArgs e)
         {
-            Panel p = (Panel)sender;
-            getVolumeDetail(p.Tag as ArrayList);
+            Panel panel = (Panel)sender;
+            getVolumeDetail(panel.Tag as ArrayList);
         }
 
         /// <summary>
@@ -376,7 +376,7 @@ namespace WindowsFormsApplication1
                 AxEasyUILib.AxEasyUI clone = LoadMain.efbComOcx;
                 string xmlString = "";
                 XmlDocument doc = null;
-                XmlNode disk_node = null;
+                XmlNode root = null;
                 string errorInfo = "";
 
                 // Request 45 returns the volume's minimum size for the given letter and copy mode.
@@ -384,9 +384,9 @@ namespace WindowsFormsApplication1
                 xmlString = clone.DoRequest(45, "<xml><vol>" + volumeDetail.Letter + "</vol><quick>" + diskDetail.CloneDetail.Block + "</quick></xml>");
                 doc = new XmlDocument();
                 doc.LoadXml(xmlString);
-                disk_node = doc.DocumentElement;
+                root = doc.DocumentElement;
 
-                if (disk_node.SelectSingleNode("err").InnerText != "0")
+                if (root.SelectSingleNode("err").InnerText != "0")
                 {
                     errorInfo = DALNETOR.ErrorInfoRes.ErrorrInfoCode(xmlString);
                     if (errorInfo != "")
@@ -398,7 +398,7 @@ namespace WindowsFormsApplication1
                 }
                 else
                 {
-                    lbl_Min.Text = disk_node.SelectSingleNode("size").InnerText;//获取起始大小
+                    lbl_Min.Text = root.SelectSingleNode("size").InnerText;//获取起始大小
                 }
                 // lbl_Min and the MB value are compared in the same unit. When the minimum already
                 // exceeds the volume's current size, the box is preset to the minimum and lbl_Max
@@ -436,8 +436,8 @@ namespace WindowsFormsApplication1
         {
             try
             {
-                Panel p = (Panel)sender;
-                p.BackColor = System.Drawing.Color.LightCyan;
+                Panel panel = (Panel)sender;
+                panel.BackColor = System.Drawing.Color.LightCyan;
             }
             catch (Exception)
             {
@@ -451,8 +451,8 @@ namespace WindowsFormsApplication1
             {
                 // This is wired only to the Panel controls built in Load. The catch only guards
                 // the cast.
-                Panel p = (Panel)sender;
-                p.BackColor = System.Drawing.Color.OldLace;
+                Panel panel = (Panel)sender;
+                panel.BackColor = System.Drawing.Color.OldLace;
             }
             catch (Exception)
             {
@@ -466,27 +466,27 @@ namespace WindowsFormsApplication1
         /// </summary>
         public double SelectSizeVolume(string Size)
         {
-            double num = 0;
+            double megabytes = 0;
             if (Size.ToString().EndsWith("GB"))
             {
-                string tmp = Size.Substring(0, Size.Length - 2).Trim();
+                string number = Size.Substring(0, Size.Length - 2).Trim();
                 // Main.culture fixes the decimal separator, so the parse does not follow the
                 // machine's locale.
-                num += double.Parse(tmp, Main.culture) * 1024;
+                megabytes += double.Parse(number, Main.culture) * 1024;
             }
             else if (Size.ToString().EndsWith("TB"))
             {
-                string tmp = Size.Substring(0, Size.Length - 2).Trim();
-                num += double.Parse(tmp, Main.culture) * 1024 * 1024;
+                string number = Size.Substring(0, Size.Length - 2).Trim();
+                megabytes += double.Parse(number, Main.culture) * 1024 * 1024;
             }
             else
             {
                 // Without a GB or TB suffix, the last two characters are dropped and the rest is
                 // taken as MB. For example, "512MB" gives 512.
-                string tmp = Size.Substring(0, Size.Length - 2).Trim();
-                num += double.Parse(tmp, Main.culture);
+                string number = Size.Substring(0, Size.Length - 2).Trim();
+                megabytes += double.Parse(number, Main.culture);
             }
-            return num;
+            return megabytes;
         }
         /// <summary>
         /// This converts a size string to GB. For example, "2048MB" gives 2, "500GB" gives 500 and
@@ -494,31 +494,31 @@ namespace WindowsFormsApplication1
         /// </summary>
         public double sizeVolume(string Size)
         {
-            double num = 0;
+            double gigabytes = 0;
             if (Size.ToString().EndsWith("MB"))
             {
-                string tmp = Size.Substring(0, Size.Length - 2).Trim();
-                num += double.Parse(tmp, Main.culture) / 1024;
+                string number = Size.Substring(0, Size.Length - 2).Trim();
+                gigabytes += double.Parse(number, Main.culture) / 1024;
             }
             else if (Size.ToString().EndsWith("GB"))
             {
-                string tmp = Size.Substring(0, Size.Length - 2).Trim();
-                num += double.Parse(tmp, Main.culture);
+                string number = Size.Substring(0, Size.Length - 2).Trim();
+                gigabytes += double.Parse(number, Main.culture);
             }
             else if (Size.ToString().EndsWith("TB"))
             {
-                string tmp = Size.Substring(0, Size.Length - 2).Trim();
-                num += double.Parse(tmp, Main.culture) * 1024;
+                string number = Size.Substring(0, Size.Length - 2).Trim();
+                gigabytes += double.Parse(number, Main.culture) * 1024;
             }
             else
             {
                 // Any other suffix yields 0. The text is still parsed first, so a malformed number
                 // still throws.
-                string tmp = Size.Substring(0, Size.Length - 2).Trim();
-                num += double.Parse(tmp, Main.culture) * 1024;
-                num = 0;
+                string number = Size.Substring(0, Size.Length - 2).Trim();
+                gigabytes += double.Parse(number, Main.culture) * 1024;
+                gigabytes = 0;
             }
-            return num;
+            return gigabytes;
         }
         /// <summary>
         /// The single panelVolume field is reused, so its old children are cleared first. Otherwise
