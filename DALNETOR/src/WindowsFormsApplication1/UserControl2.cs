@@ -220,7 +220,7 @@ namespace WindowsFormsApplication1
                             systemVolume += SelectSizeVolume(((sourceArrayList[j] as VolumeDetail).TotalSize));
                         }
                         
-                            panelText.Size = new System.Drawing.Size((int)panelVolume.Width - 5, panelVolume.Height - 11);
+                            panelText.Size = new System.Drawing.Size(panelVolume.Width - 5, panelVolume.Height - 11);
                             progressBar.Size = new Size(panelText.Width - 4, 10);
                             // The bar shows used space as a rounded percentage. For example, 20 GB
                             // used of 80 GB gives 25. Both values were raised to at least 1 above,
@@ -262,11 +262,11 @@ namespace WindowsFormsApplication1
                             // volume sees the destination value.
                             if ((sourceArrayList[j] as VolumeDetail).Letter == "0" || sizeVolume((sourceArrayList[j] as VolumeDetail).TotalSize) <= 0.5)
                             {
-                                volumeNameSize.Text = (sourceArrayList[j] as VolumeDetail).TotalSize; ;
+                                volumeNameSize.Text = (sourceArrayList[j] as VolumeDetail).TotalSize;
                             }
                             else
                             {
-                                volumeNameSize.Text = (Convert.ToDouble(destDiskSize) * sizeShare).ToString("f2") + "GB";
+                                volumeNameSize.Text = (destDiskSize * sizeShare).ToString("f2") + "GB";
                             }
 
                             (sourceArrayList[j] as VolumeDetail).TotalSize = volumeNameSize.Text;
@@ -467,14 +467,14 @@ namespace WindowsFormsApplication1
         public double SelectSizeVolume(string Size)
         {
             double megabytes = 0;
-            if (Size.ToString().EndsWith("GB"))
+            if (Size.EndsWith("GB"))
             {
                 string number = Size.Substring(0, Size.Length - 2).Trim();
                 // Main.culture fixes the decimal separator, so the parse does not follow the
                 // machine's locale.
                 megabytes += double.Parse(number, Main.culture) * 1024;
             }
-            else if (Size.ToString().EndsWith("TB"))
+            else if (Size.EndsWith("TB"))
             {
                 string number = Size.Substring(0, Size.Length - 2).Trim();
                 megabytes += double.Parse(number, Main.culture) * 1024 * 1024;
@@ -495,17 +495,17 @@ namespace WindowsFormsApplication1
         public double sizeVolume(string Size)
         {
             double gigabytes = 0;
-            if (Size.ToString().EndsWith("MB"))
+            if (Size.EndsWith("MB"))
             {
                 string number = Size.Substring(0, Size.Length - 2).Trim();
                 gigabytes += double.Parse(number, Main.culture) / 1024;
             }
-            else if (Size.ToString().EndsWith("GB"))
+            else if (Size.EndsWith("GB"))
             {
                 string number = Size.Substring(0, Size.Length - 2).Trim();
                 gigabytes += double.Parse(number, Main.culture);
             }
-            else if (Size.ToString().EndsWith("TB"))
+            else if (Size.EndsWith("TB"))
             {
                 string number = Size.Substring(0, Size.Length - 2).Trim();
                 gigabytes += double.Parse(number, Main.culture) * 1024;
@@ -600,7 +600,7 @@ namespace WindowsFormsApplication1
         {
             // Only digits and backspace get through typing, so a typed value is a whole number of
             // MB.
-            if ((e.KeyChar != (char)('\b')) && !char.IsDigit(e.KeyChar))
+            if ((e.KeyChar != '\b') && !char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
