@@ -117,74 +117,74 @@ namespace DALNETOR.FileShredder
                 }
             }
 
-            DriveInfo[] driver = DriveInfo.GetDrives();
-            ArrayList strRoot = new ArrayList();
-            for (int i = 0; i < driver.Length; i++)
+            DriveInfo[] drives = DriveInfo.GetDrives();
+            ArrayList driveRoots = new ArrayList();
+            for (int i = 0; i < drives.Length; i++)
             {
                 // RAM disks and CD drives are never offered. ToString gives the root name, and
                 // dropping its last character turns "C:\" into "C:", the label used for the root
                 // node.
-                if ((driver[i].DriveType != DriveType.Ram) && (driver[i].DriveType != DriveType.CDRom))
+                if ((drives[i].DriveType != DriveType.Ram) && (drives[i].DriveType != DriveType.CDRom))
                 {
-                    strRoot.Add(driver[i].ToString().Substring(0, driver[i].ToString().Length - 1));
+                    driveRoots.Add(drives[i].ToString().Substring(0, drives[i].ToString().Length - 1));
                 }
             }
 
-            for (int i = 0; i < strRoot.Count; i++)
+            for (int i = 0; i < driveRoots.Count; i++)
             {
                 // A: and B:, the floppy letters, are skipped.
-                if (strRoot[i].ToString().Substring(0, 1) != "A" && strRoot[i].ToString().Substring(0, 1) != "B")
+                if (driveRoots[i].ToString().Substring(0, 1) != "A" && driveRoots[i].ToString().Substring(0, 1) != "B")
                 {
                     // For types 1, 5 and 8, a drive appears only if its letter matches a Volume of
-                    // the source disk. IsSystem false means the drive is added.
+                    // the source disk. With skip false the drive is added.
                     if (diskDetail.Type == "1" || diskDetail.Type == "5" || diskDetail.Type == "8")
                     {
-                        bool IsSystem = true;
+                        bool skip = true;
                         foreach (XmlNode node in root.SelectSingleNode("Disk").SelectNodes("Volume"))
                         {
 
 
-                            Program.DebugMsg(node.SelectSingleNode("Letter").InnerText + "---->" + strRoot[i].ToString().Substring(0, 1), "");
-                            if (node.SelectSingleNode("Letter").InnerText == strRoot[i].ToString().Substring(0, 1))
+                            Program.DebugMsg(node.SelectSingleNode("Letter").InnerText + "---->" + driveRoots[i].ToString().Substring(0, 1), "");
+                            if (node.SelectSingleNode("Letter").InnerText == driveRoots[i].ToString().Substring(0, 1))
                             {
-                                IsSystem = false;
+                                skip = false;
                                 break;
                             }
                         }
 
-                        if (!IsSystem)
+                        if (!skip)
                         {
-                            TriStateTreeNode tripnodeitem = new TriStateTreeNode(strRoot[i].ToString());
-                            tripnodeitem.IsContainer = true;
+                            TriStateTreeNode driveNode = new TriStateTreeNode(driveRoots[i].ToString());
+                            driveNode.IsContainer = true;
                             // Drive roots carry no checkbox, so a whole drive cannot be ticked.
-                            // SetNodeCheckStatus still descends into them.
-                            tripnodeitem.CheckboxVisible = false;
-                            triStateTreeView1.Nodes.Add(tripnodeitem);
+                            // AddCheckedPaths still descends into them.
+                            driveNode.CheckboxVisible = false;
+                            triStateTreeView1.Nodes.Add(driveNode);
                         }
                     }
                     else
                     {
-                        bool IsSystem = true;
+                        bool skip = true;
                         foreach (XmlNode node in root.SelectSingleNode("Disk").SelectNodes("Volume"))
                         {
-                            Program.DebugMsg(node.SelectSingleNode("Letter").InnerText + "---->" + strRoot[i].ToString().Substring(0, 1), "");
+                            Program.DebugMsg(node.SelectSingleNode("Letter").InnerText + "---->" + driveRoots[i].ToString().Substring(0, 1), "");
 
                             // Here the test is the first character of Srcdisk, not the volume
                             // letter, so at most that one drive appears. The loop body only logs,
                             // and with no Volume nodes nothing is added.
-                            if (diskDetail.Srcdisk.Substring(0, 1) == strRoot[i].ToString().Substring(0, 1))
+                            if (diskDetail.Srcdisk.Substring(0, 1) == driveRoots[i].ToString().Substring(0, 1))
                             {
-                                IsSystem = false;
+                                skip = false;
                                 break;
                             }
                         }
 
-                        if (!IsSystem)
+                        if (!skip)
                         {
-                            TriStateTreeNode tripnodeitem = new TriStateTreeNode(strRoot[i].ToString());
-                            tripnodeitem.IsContainer = true;
-                            tripnodeitem.CheckboxVisible = false;
-                            triStateTreeView1.Nodes.Add(tripnodeitem);
+                            TriStateTreeNode driveNode = new TriStateTreeNode(driveRoots[i].ToString());
+                            driveNode.IsContainer = true;
+                            driveNode.CheckboxVisible = false;
+                            triStateTreeView1.Nodes.Add(driveNode);
                         }
                     }
                 }
@@ -211,10 +211,10 @@ namespace DALNETOR.FileShredder
                 // Folders are added before files. Folders use images 0/1 and files image 2.
                 foreach (DirectoryInfo dinfo in di.GetDirectories())
                 {
-                    TriStateTreeNode tempnode;
-                    tempnode = new TriStateTreeNode(dinfo.Name.ToString(), 0, 1);
-                    tempnode.IsContainer = true;
-                    folderNode.Nodes.Add(tempnode);
+                    TriStateTreeNode dirNode;
+                    dirNode = new TriStateTreeNode(dinfo.Name.ToString(), 0, 1);
+                    dirNode.IsContainer = true;
+                    folderNode.Nodes.Add(dirNode);
                 }
                 foreach (FileInfo finfo in di.GetFiles())
                 {
@@ -243,17 +243,17 @@ namespace DALNETOR.FileShredder
                     {
                         // The fallback adds icon 8 of shell32 under the key "Error", when it
                         // can be extracted; the file is listed either way.
-                        Icon iconHandle = myExtractIcon("%SystemRoot%\\system32\\shell32.dll", 8);
-                        if (iconHandle != null)
+                        Icon errorIcon = myExtractIcon("%SystemRoot%\\system32\\shell32.dll", 8);
+                        if (errorIcon != null)
                         {
-                            imageList1.Images.Add("Error", iconHandle);
-                            DestroyExtracted(iconHandle);
+                            imageList1.Images.Add("Error", errorIcon);
+                            DestroyExtracted(errorIcon);
                         }
                     }
 
-                    TriStateTreeNode tempnode = new TriStateTreeNode(finfo.Name, 2, 2);
-                    tempnode.IsContainer = true;
-                    folderNode.Nodes.Add(tempnode);
+                    TriStateTreeNode fileNode = new TriStateTreeNode(finfo.Name, 2, 2);
+                    fileNode.IsContainer = true;
+                    folderNode.Nodes.Add(fileNode);
                 }
                 // The new children have no children yet, so this expands only what was just added.
                 folderNode.ExpandAll();
@@ -464,17 +464,17 @@ namespace DALNETOR.FileShredder
             // The static list is cleared and refilled in place, so every holder of it sees the
             // latest result.
             arraylist.Clear();
-            for (int J = 0; J < triStateTreeView1.Nodes.Count; J++)
+            for (int i = 0; i < triStateTreeView1.Nodes.Count; i++)
             {
-                TriStateTreeNode roote = triStateTreeView1.Nodes[J] as TriStateTreeNode;
-                SetNodeCheckStatus(roote);
+                TriStateTreeNode roote = triStateTreeView1.Nodes[i] as TriStateTreeNode;
+                AddCheckedPaths(roote);
 
             }
             return arraylist;
         }
 
 
-        private void SetNodeCheckStatus(TriStateTreeNode root)
+        private void AddCheckedPaths(TriStateTreeNode root)
         {
             string strRet = "";
             // A ticked node stands for its whole subtree: its parent adds its path and its
@@ -492,7 +492,7 @@ namespace DALNETOR.FileShredder
                         strRet = node.FullPath;
                         arraylist.Add(strRet);
                     }
-                    SetNodeCheckStatus(node);
+                    AddCheckedPaths(node);
                 }
             }
 
