@@ -211,8 +211,7 @@ namespace DALNETOR.FileShredder
                 // Folders are added before files. Folders use images 0/1 and files image 2.
                 foreach (DirectoryInfo dinfo in di.GetDirectories())
                 {
-                    TriStateTreeNode dirNode;
-                    dirNode = new TriStateTreeNode(dinfo.Name.ToString(), 0, 1);
+                    TriStateTreeNode dirNode = new TriStateTreeNode(dinfo.Name, 0, 1);
                     dirNode.IsContainer = true;
                     folderNode.Nodes.Add(dirNode);
                 }
@@ -231,7 +230,6 @@ namespace DALNETOR.FileShredder
 
                         if (imageList1 != null)
                         {
-                            int size = imageList1.Images.Count;
                             imageList1.Images.Add(finfo.Name.Substring(finfo.Name.LastIndexOf(".")), smallIcon);
                         }
                         // The image list keeps its own copy, so the extracted handles go.
@@ -414,8 +412,7 @@ namespace DALNETOR.FileShredder
                 IntPtr h = (IntPtr)(ExtractIcon(imageListSmallIcon.Handle, FileName, iIndex));
                 if (!h.Equals(null))
                 {
-                    Icon icon = Icon.FromHandle(h);
-                    return icon;
+                    return Icon.FromHandle(h);
                 }
             }
             catch (Exception)
@@ -433,8 +430,7 @@ namespace DALNETOR.FileShredder
         private void triStateTreeView1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Wired to MouseClick, so a single click on a node fills it.
-            TreeNode curNode;
-            curNode = triStateTreeView1.GetNodeAt(new System.Drawing.Point(e.X, e.Y));
+            TreeNode curNode = triStateTreeView1.GetNodeAt(new System.Drawing.Point(e.X, e.Y));
             if (curNode == null)
             {
                 return;
@@ -448,8 +444,7 @@ namespace DALNETOR.FileShredder
                 }
             }
 
-            TriStateTreeNode treenode = curNode as TriStateTreeNode;
-            FillTreeView(treenode);
+            FillTreeView(curNode as TriStateTreeNode);
             CurPaths.Add(curNode.FullPath);
 
         }
@@ -466,8 +461,7 @@ namespace DALNETOR.FileShredder
             arraylist.Clear();
             for (int i = 0; i < triStateTreeView1.Nodes.Count; i++)
             {
-                TriStateTreeNode roote = triStateTreeView1.Nodes[i] as TriStateTreeNode;
-                AddCheckedPaths(roote);
+                AddCheckedPaths(triStateTreeView1.Nodes[i] as TriStateTreeNode);
 
             }
             return arraylist;
@@ -476,7 +470,6 @@ namespace DALNETOR.FileShredder
 
         private void AddCheckedPaths(TriStateTreeNode root)
         {
-            string strRet = "";
             // A ticked node stands for its whole subtree: its parent adds its path and its
             // children are not visited. Example: ticking C:\Data records only "C:\Data". Unchecked
             // and indeterminate nodes are searched below.
@@ -488,9 +481,7 @@ namespace DALNETOR.FileShredder
 
                     if (node.CheckState == CheckState.Checked)
                     {
-                        strRet = "";
-                        strRet = node.FullPath;
-                        arraylist.Add(strRet);
+                        arraylist.Add(node.FullPath);
                     }
                     AddCheckedPaths(node);
                 }
