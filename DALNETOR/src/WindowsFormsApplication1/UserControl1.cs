@@ -231,10 +231,9 @@ namespace WindowsFormsApplication1
 
                 ArrayList LocalVolumeList = new ArrayList();
                 double sumSizeVolume = 0;
-                double diskSize = 0;
 
 
-                diskSize = sizeVolume(xmlRoot.SelectSingleNode("Disk").SelectSingleNode("TotalSize").InnerText);
+                double diskSize = sizeVolume(xmlRoot.SelectSingleNode("Disk").SelectSingleNode("TotalSize").InnerText);
 
                 foreach (XmlNode node in sourcexmlRoot.SelectSingleNode("Disk").SelectNodes("Volume"))
                 {
@@ -383,8 +382,7 @@ namespace WindowsFormsApplication1
                         #region 逻辑盘
 
                         //使用率
-                        double usedSize = 0;
-                        usedSize = sizeVolume((LocalVolumeList[j] as VolumeDetail).DataSize);
+                        double usedSize = sizeVolume((LocalVolumeList[j] as VolumeDetail).DataSize);
                         PanelText.Controls.Add(progressBar);
 
                         Label volumeName = new Label();

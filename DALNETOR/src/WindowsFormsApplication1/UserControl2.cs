@@ -109,12 +109,11 @@ namespace WindowsFormsApplication1
                     XmlNode sourceNode = sourceDoc.DocumentElement;
                     ArrayList sourceArrayList = new ArrayList();
                     double sourceTotalSize = 0;
-                    double destDiskSize = 0;
                    
 
                     //获取目标大小
 
-                    destDiskSize = sizeVolume(root.SelectSingleNode("Disk").SelectSingleNode("TotalSize").InnerText);
+                    double destDiskSize = sizeVolume(root.SelectSingleNode("Disk").SelectSingleNode("TotalSize").InnerText);
 
                     // Only the source volumes are laid out. Their sizes are summed in GB to form
                     // the ratio used for each destination size.
