@@ -1027,14 +1027,3 @@ namespace DALNETOR
         }
     }
 }
-#region
-namespace QualeLin.Controls
-{
-    enum NodeLineType
-    {
-        None,
-        Straight,
-        WithChildren
-    }
-}
-#endregion

@@ -1,0 +1,9 @@
+namespace QualeLin.Controls
+{
+    enum NodeLineType
+    {
+        None,
+        Straight,
+        WithChildren
+    }
+}
