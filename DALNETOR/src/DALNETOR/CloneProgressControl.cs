@@ -22,7 +22,7 @@ namespace DALNETOR
         public int falg = 0, runTiem, isReg = 0;
         Navigation nav;
         int pageFalg;
-        private string a = ".";
+        private string dots = ".";
         public CloneProgressControl()
         {
             InitializeComponent();
@@ -155,7 +155,7 @@ namespace DALNETOR
         }
         private void CloneDrive()
         {
-            String s = "";
+            String reply = "";
             lbl_FlieNum.Visible = true;
             if (pageFalg == 0)
             {   //判断当前是属于磁盘克隆还是磁盘转换硬盘
@@ -164,7 +164,7 @@ namespace DALNETOR
                     if (diskDetail.UiFalg == null)
                     {
                         //磁盘克隆
-                        s = LoadMain.efbComOcx.DoRequest(1, new CreatePorjceXML().createXml(diskDetail.CloneDetail));
+                        reply = LoadMain.efbComOcx.DoRequest(1, new CreatePorjceXML().createXml(diskDetail.CloneDetail));
                         // For a clone whose Scheme is set and not "1", no progress is tracked
                         // here; the page goes back to the start page after timer2 fires.
                         if (RescoureMirrorCloneSetting.projdetail.Scheme != null && RescoureMirrorCloneSetting.projdetail.Scheme != "1")
@@ -179,14 +179,14 @@ namespace DALNETOR
                     }
                     else
                     {
-                        s = LoadMain.efbComOcx.DoRequest(1, new CreatePorjceXML().createXml(diskDetail.CloneDetail));
+                        reply = LoadMain.efbComOcx.DoRequest(1, new CreatePorjceXML().createXml(diskDetail.CloneDetail));
                     }
                 }
                 else
                 {
                     if (diskDetail.Dstname == "")
                     {
-                        s = LoadMain.efbComOcx.DoRequest(1, "<xml>" +
+                        reply = LoadMain.efbComOcx.DoRequest(1, "<xml>" +
                                                                "<type>" + 4 + "</type>" +
                                                                "<src></src>" +
                                                                "<dst>" + diskDetail.Srcdisk + "</dst>" +
@@ -202,27 +202,27 @@ namespace DALNETOR
                         diskDetail.CloneDetail.Src = diskDetail.Srcdisk;
                         diskDetail.CloneDetail.Dst = diskDetail.Dstname;
                         // The VmType and Type pair picks the CloneType: 1/1 gives 5, 2/1 gives 8,
-                        // 1/2 gives 6, 2/2 gives 9. Any other pair sends no request, leaving s
+                        // 1/2 gives 6, 2/2 gives 9. Any other pair sends no request, leaving reply
                         // empty, and LoadXml below then throws.
                         if (diskDetail.VmType == "1" && diskDetail.Type == "1")
                         {
                             diskDetail.CloneDetail.CloneType = "5";
-                            s = LoadMain.efbComOcx.DoRequest(1, new CreatePorjceXML().createXml(diskDetail.CloneDetail));
+                            reply = LoadMain.efbComOcx.DoRequest(1, new CreatePorjceXML().createXml(diskDetail.CloneDetail));
                         }
                         else if (diskDetail.VmType == "2" && diskDetail.Type == "1")
                         {
                             diskDetail.CloneDetail.CloneType = "8";
-                            s = LoadMain.efbComOcx.DoRequest(1, new CreatePorjceXML().createXml(diskDetail.CloneDetail));
+                            reply = LoadMain.efbComOcx.DoRequest(1, new CreatePorjceXML().createXml(diskDetail.CloneDetail));
                         }
                         else if (diskDetail.VmType == "1" && diskDetail.Type == "2")
                         {
                             diskDetail.CloneDetail.CloneType = "6";
-                            s = LoadMain.efbComOcx.DoRequest(1, new CreatePorjceXML().createXml(diskDetail.CloneDetail));
+                            reply = LoadMain.efbComOcx.DoRequest(1, new CreatePorjceXML().createXml(diskDetail.CloneDetail));
                         }
                         else if (diskDetail.VmType == "2" && diskDetail.Type == "2")
                         {
                             diskDetail.CloneDetail.CloneType = "9";
-                            s = LoadMain.efbComOcx.DoRequest(1, new CreatePorjceXML().createXml(diskDetail.CloneDetail));
+                            reply = LoadMain.efbComOcx.DoRequest(1, new CreatePorjceXML().createXml(diskDetail.CloneDetail));
                         }
                     }
                 }
@@ -231,19 +231,19 @@ namespace DALNETOR
             {
                 // A non-zero pageFalg resumes an existing task by that id through request 29
                 // instead of building a new one.
-                s = LoadMain.efbComOcx.DoRequest(29, "<xml>" + "<task>" + pageFalg + "</task>" + "<quick>1</quick>" + "<addAdv></addAdv>" + "</xml>");
+                reply = LoadMain.efbComOcx.DoRequest(29, "<xml>" + "<task>" + pageFalg + "</task>" + "<quick>1</quick>" + "<addAdv></addAdv>" + "</xml>");
             }
             // Cleared while the task runs; every exit path (finish, error, cancel, timer2) sets it
             // back to true.
             Main.runAppliction = false;
             System.Xml.XmlDocument xmlDcoument = new System.Xml.XmlDocument();
-            xmlDcoument.LoadXml(s);
+            xmlDcoument.LoadXml(reply);
             XmlNode node = xmlDcoument.DocumentElement;
             // A start request that fails leaves the page after timer2 fires, 2 seconds later. The
             // message is shown only when the error code maps to one.
             if (node.SelectSingleNode("err").InnerText != "0")
             {
-                string msg = ErrorInfoRes.ErrorrInfoCode(s);
+                string msg = ErrorInfoRes.ErrorrInfoCode(reply);
                 if (msg != "")
                 {
                     CYMessageBox.Show(msg, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
@@ -483,24 +483,24 @@ namespace DALNETOR
             {
                 // Cycles a trailing run of one to seven dots so the labels visibly change on each
                 // update.
-                if (a.Length > 6)
+                if (dots.Length > 6)
                 {
-                    a = ".";
+                    dots = ".";
                 }
                 else
                 {
-                    a = a + ".";
+                    dots = dots + ".";
                 }
                 // Progress values 0 and 1 are treated as two preparation stages, shown as 1/2 and
                 // 2/2 with no time estimate.
                 if (progressBar1.Value.ToString() == "0")
                 {
-                    lbl_Por.Text = ReadXmlSource.ReadNodeString(2, "LessThanOneMinute") + "1/2" + a;
+                    lbl_Por.Text = ReadXmlSource.ReadNodeString(2, "LessThanOneMinute") + "1/2" + dots;
                     lbl_Time.Visible = false;
                 }
                 else if (progressBar1.Value.ToString() == "1")
                 {
-                    lbl_Por.Text = ReadXmlSource.ReadNodeString(2, "LessThanOneMinute") + "2/2" + a;
+                    lbl_Por.Text = ReadXmlSource.ReadNodeString(2, "LessThanOneMinute") + "2/2" + dots;
                     lbl_Time.Visible = false;
                 }
                 else
@@ -557,14 +557,14 @@ namespace DALNETOR
                     // Remaining time is projected linearly from elapsed time and percent done.
                     // Example: 120 s elapsed at 20% gives 120*100/20 = 600 s total, so 600 - 120 =
                     // 480 s (8 minutes) are left.
-                    long aa = TRuningtime * 100 / (long)progressBar1.Value;
-                    TRuningtime = aa - TRuningtime;
+                    long totalSeconds = TRuningtime * 100 / (long)progressBar1.Value;
+                    TRuningtime = totalSeconds - TRuningtime;
                 }
                 // Any estimate under 60 seconds is shown as one minute rather than zero.
                 if (int.Parse((TRuningtime / 60).ToString()) < 1)
                 {
 
-                    lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(2, "Txt_TimeLeft"), "1") + a;
+                    lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(2, "Txt_TimeLeft"), "1") + dots;
                 }
                 else
                 {
@@ -579,29 +579,29 @@ namespace DALNETOR
                             // a minute or more was recorded; one minute is shown then.
                             if (runTiem < 1)
                             {
-                                lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(2, "Txt_TimeLeft"), 1) + a;
+                                lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(2, "Txt_TimeLeft"), 1) + dots;
                             }
                             else
                             {
-                                lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(2, "Txt_TimeLeft"), runTiem.ToString()) + a;
+                                lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(2, "Txt_TimeLeft"), runTiem.ToString()) + dots;
                             }
                         }
                         else
                         {
                             if (int.Parse((TRuningtime / 60).ToString()) < 1)
                             {
-                                lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(2, "Txt_TimeLeft"), 1) + a;
+                                lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(2, "Txt_TimeLeft"), 1) + dots;
                             }
                             else
                             {
-                                lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(2, "Txt_TimeLeft"), int.Parse((TRuningtime / 60).ToString()).ToString()) + a;
+                                lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(2, "Txt_TimeLeft"), int.Parse((TRuningtime / 60).ToString()).ToString()) + dots;
                             }
                         }
                     }
                     else
                     {
                         runTiem = int.Parse((TRuningtime / 60).ToString());
-                        lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(2, "Txt_TimeLeft"), runTiem.ToString()) + a;
+                        lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(2, "Txt_TimeLeft"), runTiem.ToString()) + dots;
                     }
                 }
                 // Reopens the gate that timer1 checks, so the next progress request is sent only
