@@ -256,7 +256,7 @@ namespace DALNETOR
             else
             {
                 // The start time is taken only after the engine accepts the task; the
-                // remaining-time estimate in Disconnected measures from here.
+                // remaining-time estimate in ShowProgress measures from here.
                 beginTime = DateTime.Now.Ticks;
                 LoadMain.efbComOcx.NotifyEvent += new _DEasyUIEvents_NotifyEventEventHandler(efbComOcx_NotifyEvent);
                 timer1.Start();
@@ -305,11 +305,11 @@ namespace DALNETOR
                             {
                                 if (this.InvokeRequired)
                                 {
-                                    this.Invoke(new ClientDisconnect(Disconnected), new object[] { e.strEvent });
+                                    this.Invoke(new ClientDisconnect(ShowProgress), new object[] { e.strEvent });
                                 }
                                 else
                                 {
-                                    Disconnected(e.strEvent);
+                                    ShowProgress(e.strEvent);
                                 }
                             }
                         }
@@ -439,7 +439,7 @@ namespace DALNETOR
             timer2.Start();
         }
         delegate void ClientDisconnect(string strXml);
-        private void Disconnected(string strXml)
+        private void ShowProgress(string strXml)
         {
             System.Xml.XmlDocument xmlDcoument = new System.Xml.XmlDocument();
             xmlDcoument.LoadXml(strXml);
@@ -613,7 +613,7 @@ namespace DALNETOR
         private void timer1_Tick(object sender, EventArgs e)
         {
             // funfalg keeps polling to one request in flight: it is cleared here and set back to 1
-            // only after a progress reply has been processed in Disconnected. A reply that errors
+            // only after a progress reply has been processed in ShowProgress. A reply that errors
             // or never arrives stops polling.
             if (funfalg == 1)
             {
