@@ -167,8 +167,7 @@ namespace DALNETOR
             }
             catch (Exception)
             {
-                int level = 1;
-                Program.WriteLog(level, @"Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber()); return;
+                Program.WriteLog(1, @"Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber()); return;
             }
 
         } 
@@ -189,8 +188,7 @@ namespace DALNETOR
             }
             catch (Exception)
             {
-                int level = 1;
-                Program.WriteLog(level, @"Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber()); return;
+                Program.WriteLog(1, @"Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber()); return;
             }
         } 
         #endregion
