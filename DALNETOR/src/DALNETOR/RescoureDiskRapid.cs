@@ -242,10 +242,10 @@ namespace DALNETOR
                 if ((diskDetail.Dstname == "" )||(diskDetail.VmPath != null))
                 {
                     panlControl.Panel2.Controls.Clear();
-                    ConsoleForms.ConvertDiskORVirtualMachine rescoureDiskRapid = new ConsoleForms.ConvertDiskORVirtualMachine(panlControl, diskDetail);
-                    rescoureDiskRapid.Dock = DockStyle.Fill;
-                    rescoureDiskRapid.Location = new Point(0, 0);
-                    panlControl.Panel2.Controls.Add(rescoureDiskRapid);
+                    ConsoleForms.ConvertDiskORVirtualMachine convertPage = new ConsoleForms.ConvertDiskORVirtualMachine(panlControl, diskDetail);
+                    convertPage.Dock = DockStyle.Fill;
+                    convertPage.Location = new Point(0, 0);
+                    panlControl.Panel2.Controls.Add(convertPage);
                 }
                 else
                 {
@@ -265,10 +265,10 @@ namespace DALNETOR
                     {
                         #region CLONE
                         panlControl.Panel2.Controls.Clear();
-                        ConsoleForms.ConvertVirtualMachineType rescoureDiskRapid = new ConsoleForms.ConvertVirtualMachineType(panlControl, diskDetail);
-                        rescoureDiskRapid.Dock = DockStyle.Fill;
-                        rescoureDiskRapid.Location = new Point(0, 0);
-                        panlControl.Panel2.Controls.Add(rescoureDiskRapid);
+                        ConsoleForms.ConvertVirtualMachineType vmTypePage = new ConsoleForms.ConvertVirtualMachineType(panlControl, diskDetail);
+                        vmTypePage.Dock = DockStyle.Fill;
+                        vmTypePage.Location = new Point(0, 0);
+                        panlControl.Panel2.Controls.Add(vmTypePage);
                         #endregion
 
                     }
