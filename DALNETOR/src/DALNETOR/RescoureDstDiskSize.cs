@@ -387,11 +387,11 @@ namespace DALNETOR
             // Panel2 is cleared before the next page is added, so only one docked page fills it at
             // a time.
             this.panlControl.Panel2.Controls.Clear();
-            RescoureDiskDetail rescoureSelectDiskDetailClone = new RescoureDiskDetail(this.panlControl,this.diskDetail);
-            rescoureSelectDiskDetailClone.Dock = DockStyle.Fill;
-            rescoureSelectDiskDetailClone.Tag = "CloneDrive";
-            rescoureSelectDiskDetailClone.Location = new Point(0, 0);
-            this.panlControl.Panel2.Controls.Add(rescoureSelectDiskDetailClone);
+            RescoureDiskDetail detailPage = new RescoureDiskDetail(this.panlControl,this.diskDetail);
+            detailPage.Dock = DockStyle.Fill;
+            detailPage.Tag = "CloneDrive";
+            detailPage.Location = new Point(0, 0);
+            this.panlControl.Panel2.Controls.Add(detailPage);
         }
         //返回目标磁盘选择
         private void Btn_Previous_Click(object sender, EventArgs e)
@@ -423,10 +423,10 @@ namespace DALNETOR
             if (diskDetail.Dstname == "" || diskDetail.VmPath != null)
             {
                 this.panlControl.Panel2.Controls.Clear();
-                ConsoleForms.ConvertDiskORVirtualMachine rescoureSelectDiskDetail = new ConsoleForms.ConvertDiskORVirtualMachine(this.panlControl, diskDetail);
-                rescoureSelectDiskDetail.Dock = DockStyle.Fill;
-                rescoureSelectDiskDetail.Location = new Point(0, 0);
-                this.panlControl.Panel2.Controls.Add(rescoureSelectDiskDetail);
+                ConsoleForms.ConvertDiskORVirtualMachine convertPage = new ConsoleForms.ConvertDiskORVirtualMachine(this.panlControl, diskDetail);
+                convertPage.Dock = DockStyle.Fill;
+                convertPage.Location = new Point(0, 0);
+                this.panlControl.Panel2.Controls.Add(convertPage);
                 return;
             }
             else//磁盘到虚拟机/磁盘克隆
@@ -445,10 +445,10 @@ namespace DALNETOR
                 else
                 {
                     this.panlControl.Panel2.Controls.Clear();
-                    ConsoleForms.ConvertVirtualMachineType rescoureselectdiskdetails = new ConsoleForms.ConvertVirtualMachineType(this.panlControl,diskDetail);
-                    rescoureselectdiskdetails.Dock = DockStyle.Fill;
-                    rescoureselectdiskdetails.Location = new Point(0, 0);
-                    this.panlControl.Panel2.Controls.Add(rescoureselectdiskdetails);
+                    ConsoleForms.ConvertVirtualMachineType vmTypePage = new ConsoleForms.ConvertVirtualMachineType(this.panlControl,diskDetail);
+                    vmTypePage.Dock = DockStyle.Fill;
+                    vmTypePage.Location = new Point(0, 0);
+                    this.panlControl.Panel2.Controls.Add(vmTypePage);
                 }
             }          
         }
