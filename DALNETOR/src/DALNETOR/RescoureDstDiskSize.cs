@@ -270,8 +270,8 @@ namespace DALNETOR
             XmlNode root = xmlDoc.DocumentElement;
             // The reply must hold an err element, or InnerText throws. Only the exact string "0"
             // counts as success.
-            string errNo1 = root.SelectSingleNode("err").InnerText;
-            if (errNo1 != "0")
+            string errNo = root.SelectSingleNode("err").InnerText;
+            if (errNo != "0")
             {
                 string errString = ErrorInfoRes.ErrorrInfoCode(keyValue);
                 // When the error code maps to no message, no box is shown and execution goes on to
