@@ -95,14 +95,14 @@ namespace DALNETOR
             flowLayoutPanel5.Controls.Clear();
             for (int i = 0; i < lines.Count; i++)
             {
-                Label ll = new Label();
-                ll.Name = i.ToString();
-                ll.Text = lines[i].ToString();
-                ll.Size = new Size(flowLayoutPanel5.Width - 10, ll.Text.Length > 50 ? 50 : 20);
-                ll.ForeColor = Color.Black;
-                ll.BackColor = Color.AliceBlue;
-                ll.Font = new Font("Arial", 10.5f, FontStyle.Regular);
-                flowLayoutPanel5.Controls.Add(ll);
+                Label lineLabel = new Label();
+                lineLabel.Name = i.ToString();
+                lineLabel.Text = lines[i].ToString();
+                lineLabel.Size = new Size(flowLayoutPanel5.Width - 10, lineLabel.Text.Length > 50 ? 50 : 20);
+                lineLabel.ForeColor = Color.Black;
+                lineLabel.BackColor = Color.AliceBlue;
+                lineLabel.Font = new Font("Arial", 10.5f, FontStyle.Regular);
+                flowLayoutPanel5.Controls.Add(lineLabel);
             }
         }
 
@@ -111,11 +111,11 @@ namespace DALNETOR
             // Schedule writes into the detail it is given while the user edits, so it edits a
             // copy: Cancel leaves projdetail and the lines as they were.
             PorjDetail detail = (PorjDetail)typeof(object).GetMethod("MemberwiseClone", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(projdetail, null);
-            ArrayList ar = new ArrayList();
-            if (new MessageForm.Schedule(ar, detail).ShowDialog() == DialogResult.OK)
+            ArrayList newLines = new ArrayList();
+            if (new MessageForm.Schedule(newLines, detail).ShowDialog() == DialogResult.OK)
             {
                 projdetail = detail;
-                lines = ar;
+                lines = newLines;
                 ShowLines();
             }
         }
