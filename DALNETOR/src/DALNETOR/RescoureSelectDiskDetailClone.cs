@@ -132,93 +132,93 @@ namespace DALNETOR
             if (cloneDetail.Scheme == "0")
             {
                 //计划任务
-                ArrayList ar = new ArrayList();
-                ar.Add(String.Format(ReadXmlSource.ReadNodeString(1, "Schedule_BackupScheme"), ReadXmlSource.ReadNodeString(1, "Backup_Simple")));
+                ArrayList scheduleLines = new ArrayList();
+                scheduleLines.Add(String.Format(ReadXmlSource.ReadNodeString(1, "Schedule_BackupScheme"), ReadXmlSource.ReadNodeString(1, "Backup_Simple")));
                 // Type "2" is daily, "3" weekly, "4" monthly and "5" one-time. Any other value
                 // leaves only the scheme line.
                 if (cloneDetail.Type == "2")
                 {
-                    ar.Add(String.Format(ReadXmlSource.ReadNodeString(1, "Schedule_RunTaskType"), ReadXmlSource.ReadNodeString(0, "Daily")));
+                    scheduleLines.Add(String.Format(ReadXmlSource.ReadNodeString(1, "Schedule_RunTaskType"), ReadXmlSource.ReadNodeString(0, "Daily")));
                     // Hour and Minute are joined as stored, with no padding, so "9" and "5" show
                     // as "9:5".
-                    ar.Add(ReadXmlSource.ReadNodeString(0, "Cont1_StartTime") + cloneDetail.Hour + ":" + cloneDetail.Minute);
+                    scheduleLines.Add(ReadXmlSource.ReadNodeString(0, "Cont1_StartTime") + cloneDetail.Hour + ":" + cloneDetail.Minute);
                     // && binds tighter than ||, so this reads as (Fullday "1" and Incrementday
                     // "0") or (Fullday "1" and Incrementday empty). Every other combination falls
                     // through to the incremental wording below.
                     if (cloneDetail.Fullday == "1" && cloneDetail.Incrementday == "0" || cloneDetail.Fullday=="1"&& cloneDetail.Incrementday=="")
                     {
-                        ar.Add(ReadXmlSource.ReadNodeString(1, "GroupJobsDetailType") + ReadXmlSource.ReadNodeString(1, "Backup_Schedule_Full_Backup"));
+                        scheduleLines.Add(ReadXmlSource.ReadNodeString(1, "GroupJobsDetailType") + ReadXmlSource.ReadNodeString(1, "Backup_Schedule_Full_Backup"));
                     }
                     else if (cloneDetail.Fullday == "0" && cloneDetail.Incrementday == "1" || cloneDetail.Fullday == "0" && cloneDetail.Incrementday == "")
                     {
-                        ar.Add(ReadXmlSource.ReadNodeString(1, "GroupJobsDetailType") + ReadXmlSource.ReadNodeString(1, "FileBackup_IBP_Title"));
+                        scheduleLines.Add(ReadXmlSource.ReadNodeString(1, "GroupJobsDetailType") + ReadXmlSource.ReadNodeString(1, "FileBackup_IBP_Title"));
                     }
                     else
                     {
-                        ar.Add(ReadXmlSource.ReadNodeString(1, "GroupJobsDetailType") + ReadXmlSource.ReadNodeString(1, "FileBackup_IBP_Title"));
+                        scheduleLines.Add(ReadXmlSource.ReadNodeString(1, "GroupJobsDetailType") + ReadXmlSource.ReadNodeString(1, "FileBackup_IBP_Title"));
                     }
                 }
                 else if (cloneDetail.Type == "3")
                 {
-                    ar.Add(String.Format(ReadXmlSource.ReadNodeString(1, "Schedule_RunTaskType"), ReadXmlSource.ReadNodeString(0, "Weekly")));
+                    scheduleLines.Add(String.Format(ReadXmlSource.ReadNodeString(1, "Schedule_RunTaskType"), ReadXmlSource.ReadNodeString(0, "Weekly")));
                     if (cloneDetail.Fullday != "")
                     {
                         string fullday = cloneDetail.Fullday.Replace('|', ',');
                         // Drops the trailing separator the stored day list ends with. For example,
                         // "1|3|5|" becomes "1,3,5," and then "1,3,5". The empty-string check above
                         // keeps Substring from getting a length of -1.
-                        ar.Add(ReadXmlSource.ReadNodeString(1, "Backup_Schedule_Full_Backup") + ":(" + fullday.Substring(0, fullday.Length - 1) + ")");
+                        scheduleLines.Add(ReadXmlSource.ReadNodeString(1, "Backup_Schedule_Full_Backup") + ":(" + fullday.Substring(0, fullday.Length - 1) + ")");
                     }
                     if (cloneDetail.Incrementday != "")
                     {
                         string incrementday = cloneDetail.Incrementday.Replace('|', ',');
-                        ar.Add(ReadXmlSource.ReadNodeString(1, "FileBackup_IBP_Title") + ":(" + incrementday.Substring(0, incrementday.Length - 1) + ")");
+                        scheduleLines.Add(ReadXmlSource.ReadNodeString(1, "FileBackup_IBP_Title") + ":(" + incrementday.Substring(0, incrementday.Length - 1) + ")");
                     }
                 }
                 else if (cloneDetail.Type == "4")
                 {
-                    ar.Add(String.Format(ReadXmlSource.ReadNodeString(1, "Schedule_RunTaskType"), ReadXmlSource.ReadNodeString(0, "Monthly")));
+                    scheduleLines.Add(String.Format(ReadXmlSource.ReadNodeString(1, "Schedule_RunTaskType"), ReadXmlSource.ReadNodeString(0, "Monthly")));
                     if (cloneDetail.Fullday != "")
                     {
                         string fullday = cloneDetail.Fullday.Replace('|', ',');
-                        ar.Add(ReadXmlSource.ReadNodeString(1, "Backup_Schedule_Full_Backup") + ":(" + fullday.Substring(0, fullday.Length - 1) + ")");
+                        scheduleLines.Add(ReadXmlSource.ReadNodeString(1, "Backup_Schedule_Full_Backup") + ":(" + fullday.Substring(0, fullday.Length - 1) + ")");
                     }
                     if (cloneDetail.Incrementday != "")
                     {
                         string incrementday = cloneDetail.Incrementday.Replace('|', ',');
-                        ar.Add(ReadXmlSource.ReadNodeString(1, "FileBackup_IBP_Title") + ":(" + incrementday.Substring(0, incrementday.Length - 1) + ")");
+                        scheduleLines.Add(ReadXmlSource.ReadNodeString(1, "FileBackup_IBP_Title") + ":(" + incrementday.Substring(0, incrementday.Length - 1) + ")");
                     }
                     // For monthly tasks the start time follows the day lists, while daily tasks
                     // show it before the backup type.
-                    ar.Add(ReadXmlSource.ReadNodeString(0, "Cont1_StartTime") + cloneDetail.Hour + ":" + cloneDetail.Minute);
+                    scheduleLines.Add(ReadXmlSource.ReadNodeString(0, "Cont1_StartTime") + cloneDetail.Hour + ":" + cloneDetail.Minute);
                 }
                 else if (cloneDetail.Type == "5")
                 {
-                    ar.Add(String.Format(ReadXmlSource.ReadNodeString(1, "Schedule_RunTaskType"), ReadXmlSource.ReadNodeString(0, "Cont1_OneTime")));
-                    ar.Add(ReadXmlSource.ReadNodeString(0, "Cont1_StartTime") + cloneDetail.Year + "-" + cloneDetail.Month + "-" + cloneDetail.Day + " " + cloneDetail.Hour + ":" + cloneDetail.Minute);
+                    scheduleLines.Add(String.Format(ReadXmlSource.ReadNodeString(1, "Schedule_RunTaskType"), ReadXmlSource.ReadNodeString(0, "Cont1_OneTime")));
+                    scheduleLines.Add(ReadXmlSource.ReadNodeString(0, "Cont1_StartTime") + cloneDetail.Year + "-" + cloneDetail.Month + "-" + cloneDetail.Day + " " + cloneDetail.Hour + ":" + cloneDetail.Minute);
                 }
-                for (int i = 0; i < ar.Count; i++)
+                for (int i = 0; i < scheduleLines.Count; i++)
                 {
-                    Label ll = new Label();
-                    // Each label is named by its index in ar.
-                    ll.Name = i.ToString();
-                    ll.Text = ar[i].ToString();
-                    if (ll.Text.Length > 50)
+                    Label lineLabel = new Label();
+                    // Each label is named by its index in scheduleLines.
+                    lineLabel.Name = i.ToString();
+                    lineLabel.Text = scheduleLines[i].ToString();
+                    if (lineLabel.Text.Length > 50)
                     {
                         // The width fits the outer panel. At design sizes, 536 - 21 - 10 = 505.
                         // Text over 50 characters gets a 50-pixel height so it can wrap onto a
                         // second line.
-                        ll.Size = new Size(this.flowLayoutPanel1.Width - (this.flowLayoutPanel5.Location.X ) - 10, 50);
+                        lineLabel.Size = new Size(this.flowLayoutPanel1.Width - (this.flowLayoutPanel5.Location.X ) - 10, 50);
                     }
                     else
                     {
-                        ll.Size = new Size(this.flowLayoutPanel1.Width - (this.flowLayoutPanel5.Location.X ) - 10, 20);
+                        lineLabel.Size = new Size(this.flowLayoutPanel1.Width - (this.flowLayoutPanel5.Location.X ) - 10, 20);
                     }
-                    ll.ForeColor = Color.Black;
-                    ll.BackColor = Color.AliceBlue;
-                    ll.Font = new Font("Arial", 10.5f, FontStyle.Regular);
-                    ll.AutoSize = false;
-                    this.flowLayoutPanel5.Controls.Add(ll);
+                    lineLabel.ForeColor = Color.Black;
+                    lineLabel.BackColor = Color.AliceBlue;
+                    lineLabel.Font = new Font("Arial", 10.5f, FontStyle.Regular);
+                    lineLabel.AutoSize = false;
+                    this.flowLayoutPanel5.Controls.Add(lineLabel);
                     this.flowLayoutPanel5.Refresh();
                 }
             }
