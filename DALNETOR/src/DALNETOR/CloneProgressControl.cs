@@ -356,13 +356,13 @@ namespace DALNETOR
             else if (node.SelectSingleNode("type").InnerText == "5")
             {
 
-                ArrayList arr = new ArrayList();
-                DALNETOR.MessageForms.GPTMessageLink fms = new DALNETOR.MessageForms.GPTMessageLink(arr);
-                fms.TopMost = true;
-                fms.ShowDialog();
-                // The dialog is expected to put the user's choice into arr at index 0. "0" is sent
+                ArrayList choice = new ArrayList();
+                DALNETOR.MessageForms.GPTMessageLink gptDialog = new DALNETOR.MessageForms.GPTMessageLink(choice);
+                gptDialog.TopMost = true;
+                gptDialog.ShowDialog();
+                // The dialog is expected to put the user's choice into choice[0]. "0" is sent
                 // back as ret 0, anything else as ret 1.
-                if (arr[0].ToString() == "0")
+                if (choice[0].ToString() == "0")
                 {
                     LoadMain.efbComOcx.DoRequest(1001, "<xml>" +
                                                             "<ret>0</ret>" +
@@ -377,18 +377,18 @@ namespace DALNETOR
             }
             else if (node.SelectSingleNode("type").InnerText == "6")
             {
-                ArrayList arrList = new ArrayList();
+                ArrayList credentials = new ArrayList();
                 // The dialog reads the target at index 0 and is expected to add the user at index
                 // 1 and the password at index 2 when it returns OK.
-                arrList.Add(diskDetail.Dstname);
-                MessageForms.CheckPassWord pw_check = new MessageForms.CheckPassWord(arrList);
+                credentials.Add(diskDetail.Dstname);
+                MessageForms.CheckPassWord pw_check = new MessageForms.CheckPassWord(credentials);
                 DialogResult dLog = pw_check.ShowDialog();
                 if (dLog == DialogResult.OK)
                 {
                     LoadMain.efbComOcx.DoRequest(1001, "<xml>" +
                                                             "<ret>0</ret>" +
-                                                            "<user>" + System.Security.SecurityElement.Escape(arrList[1].ToString()) + "</user>" +
-                                                            "<pwd>" + System.Security.SecurityElement.Escape(arrList[2].ToString()) + "</pwd>" +
+                                                            "<user>" + System.Security.SecurityElement.Escape(credentials[1].ToString()) + "</user>" +
+                                                            "<pwd>" + System.Security.SecurityElement.Escape(credentials[2].ToString()) + "</pwd>" +
                                                             "</xml>");
                 }
                 else
