@@ -263,7 +263,7 @@ namespace DALNETOR
 
             sContent = "<xml><diskID>" + diskDetail.Srcdisk + "</diskID></xml>";
             string keyValue;
-            keyValue = LoadMain.efbComOcx.DoRequest(28u, sContent);
+            keyValue = LoadMain.efbComOcx.DoRequest(28, sContent);
             //错误信息判断      
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(keyValue);
@@ -300,7 +300,7 @@ namespace DALNETOR
                 string keyValueDest;
                 // The target disk is fetched only after the source fetch succeeds and the source
                 // panel is added. It uses the same request code, 28, and only the diskID differs.
-                keyValueDest = LoadMain.efbComOcx.DoRequest(28u, destDisk);
+                keyValueDest = LoadMain.efbComOcx.DoRequest(28, destDisk);
            
                 //错误信息判断      
                 XmlDocument xmlDocDest = new XmlDocument();

@@ -314,8 +314,8 @@ namespace DALNETOR
                 RescoureMirrorCloneSetting.projdetail.Incrementday = cloneDetail.Incrementday;
                 RescoureMirrorCloneSetting.projdetail.Save = cloneDetail.Save;
 
-                ArrayList ar=new ArrayList();
-                MessageForm.Schedule schedule = new MessageForm.Schedule(ar, RescoureMirrorCloneSetting.projdetail);
+                ArrayList scheduleLines=new ArrayList();
+                MessageForm.Schedule schedule = new MessageForm.Schedule(scheduleLines, RescoureMirrorCloneSetting.projdetail);
                 if (schedule.ShowDialog() == DialogResult.OK)
                 {
                     this.flowLayoutPanel5.Controls.Clear();
@@ -342,26 +342,27 @@ namespace DALNETOR
                             CYMessageBox.Show(ErrCode, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                         }
                     }
-                    // The labels are rebuilt from whatever the Schedule dialog left in ar, which
-                    // was passed in empty. If the dialog adds nothing, the panel stays empty.
-                    for (int i = 0; i < ar.Count; i++)
+                    // The labels are rebuilt from whatever the Schedule dialog left in
+                    // scheduleLines, which was passed in empty. If the dialog adds nothing, the
+                    // panel stays empty.
+                    for (int i = 0; i < scheduleLines.Count; i++)
                     {
-                        Label ll = new Label();
-                        ll.Name = i.ToString();
-                        ll.Text = ar[i].ToString();
-                        if (ll.Text.Length > 50)
+                        Label lineLabel = new Label();
+                        lineLabel.Name = i.ToString();
+                        lineLabel.Text = scheduleLines[i].ToString();
+                        if (lineLabel.Text.Length > 50)
                         {
-                            ll.Size = new Size(this.flowLayoutPanel1.Width - (this.flowLayoutPanel5.Location.X ) - 10, 50);
+                            lineLabel.Size = new Size(this.flowLayoutPanel1.Width - (this.flowLayoutPanel5.Location.X ) - 10, 50);
                         }
                         else
                         {
-                            ll.Size = new Size(this.flowLayoutPanel1.Width - (this.flowLayoutPanel5.Location.X ) - 10, 20);
+                            lineLabel.Size = new Size(this.flowLayoutPanel1.Width - (this.flowLayoutPanel5.Location.X ) - 10, 20);
                         }
-                        ll.ForeColor = Color.Black;
-                        ll.BackColor = Color.AliceBlue;
-                        ll.Font = new Font("Arial", 10.5f, FontStyle.Regular);
-                        ll.AutoSize = false;
-                        this.flowLayoutPanel5.Controls.Add(ll);
+                        lineLabel.ForeColor = Color.Black;
+                        lineLabel.BackColor = Color.AliceBlue;
+                        lineLabel.Font = new Font("Arial", 10.5f, FontStyle.Regular);
+                        lineLabel.AutoSize = false;
+                        this.flowLayoutPanel5.Controls.Add(lineLabel);
                         this.flowLayoutPanel5.Refresh();
                     }
                     // The group refresh is sent whether or not err was zero.
