@@ -454,7 +454,7 @@ namespace DALNETOR.FileShredder
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public ArrayList button1_Click(object sender, EventArgs e)
+        public ArrayList CollectCheckedPaths(object sender, EventArgs e)
         {
             // The static list is cleared and refilled in place, so every holder of it sees the
             // latest result.
@@ -493,7 +493,7 @@ namespace DALNETOR.FileShredder
         private void btn_Continue_Click(object sender, EventArgs e)
         {
             // Results stay in the static arraylist after the parent dialog closes.
-            button1_Click(sender, e);
+            CollectCheckedPaths(sender, e);
             messageFileBrower.Close();
         }
 
