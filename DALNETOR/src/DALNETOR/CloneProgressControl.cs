@@ -305,7 +305,7 @@ namespace DALNETOR
                             {
                                 if (this.InvokeRequired)
                                 {
-                                    this.Invoke(new ClientDisconnect(ShowProgress), new object[] { e.strEvent });
+                                    this.Invoke(new ProgressHandler(ShowProgress), new object[] { e.strEvent });
                                 }
                                 else
                                 {
@@ -438,7 +438,7 @@ namespace DALNETOR
             panlControl.Panel1.Enabled = false;
             timer2.Start();
         }
-        delegate void ClientDisconnect(string strXml);
+        delegate void ProgressHandler(string strXml);
         private void ShowProgress(string strXml)
         {
             System.Xml.XmlDocument xmlDcoument = new System.Xml.XmlDocument();

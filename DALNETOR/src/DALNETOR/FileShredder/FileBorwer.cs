@@ -450,7 +450,7 @@ namespace DALNETOR.FileShredder
         }
 
         /// <summary>
-        /// click Button
+        /// The paths of the ticked nodes, collected from every root of the tree.
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>

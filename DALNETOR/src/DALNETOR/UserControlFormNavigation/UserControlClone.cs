@@ -133,10 +133,10 @@ namespace DALNETOR.UserControlFormNavigation
             panlControl.Panel2.Controls.Clear();
             // Dispatch 27 runs before the convert page is constructed.
             LoadMain.efbComOcx.DoDispatch(27, "<xml></xml>");
-            DALNETOR.ConsoleForms.ConvertVirtualMachineType convertType = new DALNETOR.ConsoleForms.ConvertVirtualMachineType(panlControl);
-            convertType.Dock = DockStyle.Fill;
-            convertType.Location = new Point(0, 0);
-            panlControl.Panel2.Controls.Add(convertType);
+            DALNETOR.ConsoleForms.ConvertVirtualMachineType vmTypePage = new DALNETOR.ConsoleForms.ConvertVirtualMachineType(panlControl);
+            vmTypePage.Dock = DockStyle.Fill;
+            vmTypePage.Location = new Point(0, 0);
+            panlControl.Panel2.Controls.Add(vmTypePage);
             
         }
         /// <summary>
